@@ -1,0 +1,35 @@
+using System;
+
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    using GoogleMobileAds.Common;
+
+    /// <summary>
+    /// LoadAd returns nothing. The outcome arrives through OnAdLoaded or OnAdFailedToLoad, and
+    /// IsLoaded can be checked before ShowInterstitial.
+    /// </summary>
+    internal interface IInterstitialClient
+    {
+        event EventHandler<EventArgs> OnAdLoaded;
+
+        event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+        event EventHandler<EventArgs> OnAdOpening;
+
+        event EventHandler<EventArgs> OnAdClosed;
+
+        event EventHandler<EventArgs> OnAdLeavingApplication;
+
+        void CreateInterstitialAd(string adUnitId);
+
+        void LoadAd(AdRequest request);
+
+        bool IsLoaded();
+
+        void ShowInterstitial();
+
+        void DestroyInterstitial();
+    }
+}

@@ -1,0 +1,11 @@
+namespace PlayFab.Json
+{
+    /// <summary>
+    /// Include is 0, so an unset value means Include.
+    /// </summary>
+    public enum NullValueHandling
+    {
+        Include,
+        Ignore
+    }
+}
