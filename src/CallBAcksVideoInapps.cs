@@ -11,7 +11,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
                 GirlGameConfigs.jarToast("Not rewarded..!");
                 return;
             }
-            if (GirlGameConfigs.currentRewardDetrails == GTARewardType.videoRewardCoinsAdd)
+            if (GirlGameConfigs.currentRewardDetrails == GTARewardType.videoRewardCoins)
             {
                 CoinManager.AddCoins(GirlGameConfigs.mee.videoRewardCoinsToAdd);
                 FindObjectOfType<BowSelectionPage>().updatecoinstext();
