@@ -433,6 +433,7 @@ public class GameController : MonoBehaviour
 		
 		// Each tick adds one second. At 60 seconds the minute goes up, and minutes wrap back to 0
 		// after 59.
+		timer+=1;
 		if(timer >= 60)
  		{
 		    mins++;
@@ -445,7 +446,6 @@ public class GameController : MonoBehaviour
 		GameManager.time_txt=GameManager.obj.timertext.text;
 		
 		arrowcount.text=totalArrows.ToString();
-		timer+=1;
 	}
 	
 
