@@ -39,7 +39,7 @@ public static class Program
 		Say("Level " + GameController.currentLevel + ": arrows " + Text("ArrowCount"));
 		foreach (Transform target in GameObject.Find("Level1").transform)
 		{
-			Shoot(target);
+			Shoot(target.position);
 			Engine.Run(0.5f, Frame);
 			Say("Shot at " + target.position + ": the target shows " + target.GetComponentsInChildren<TextMesh>()[0].text
 				+ ", clock " + Text("Timer") + ", arrows " + Text("ArrowCount"));
@@ -64,10 +64,10 @@ public static class Program
 	}
 
 	/// <summary>
-	/// Draws the bow, drags the aim until targetPoint lies on the line from the arrow to the target,
+	/// Draws the bow, drags the aim until targetPoint lies on the line from the arrow to the point,
 	/// waits in the bowShaking state as the animation would, and releases.
 	/// </summary>
-	static void Shoot(Transform target)
+	public static void Shoot(Vector3 point)
 	{
 		GameObject arrow = GameObject.Find("arr");
 		Transform aim = GameObject.Find("mainAim").transform;
@@ -76,13 +76,12 @@ public static class Program
 		Input.SetMouseButton(true);
 		Engine.Step(Frame);
 		hand.Play("bowShaking");
-		// A drag of one pixel moves the aim 0.3 units per second of frame across from its resting
-		// place; the aim then eases toward where the drag put it.
-		Vector3 wanted = Vector3.Lerp(arrow.transform.position, target.position, 0.5f);
-		float pixels = (wanted.x - aim.parent.position.x) / (0.3f * Frame);
+		// A drag of one pixel moves the aim 0.3 units per second of frame from its resting place; the
+		// aim then eases toward where the drag put it.
+		Vector3 drag = (Vector3.Lerp(arrow.transform.position, point, 0.5f) - aim.parent.position) / (0.3f * Frame);
 		for (int i = 1; i <= 10; i++)
 		{
-			Input.SetMousePosition(640 + pixels * i / 10, 400);
+			Input.SetMousePosition(640 + drag.x * i / 10, 400 + drag.y * i / 10);
 			Engine.Step(Frame);
 		}
 		Engine.Run(5, Frame);
