@@ -18,6 +18,10 @@ public static class Scenes
 		Engine.RegisterScene("InGame", InGame);
 		Engine.RegisterScene("Levelcomplete", LevelCompletePage);
 		Engine.RegisterPrefab("arr", Arrow);
+		// The arrow the apple targets drop in place of the one that hit, and blank effects.
+		Engine.RegisterPrefab("arrMe", () => Make<Rigidbody>("arrMe").gameObject);
+		foreach (string effect in new[] { "AppleEffect", "AppleEffectPr", "bottleBlast_brown" })
+			Engine.RegisterPrefab(effect, () => Make(effect));
 	}
 
 	public static GameObject Make(string name, Transform parent = null)

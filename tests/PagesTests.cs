@@ -1,0 +1,208 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class PagesTests : EngineTest
+{
+	/// <summary>The script on a new object, each GameObject and Text field given an object named after the field.</summary>
+	static T Fill<T>(string name) where T : Component, new()
+	{
+		T s = Make<T>(name);
+		foreach (var f in typeof(T).GetFields())
+			if (f.FieldType == typeof(GameObject)) f.SetValue(s, Make(f.Name));
+			else if (f.FieldType == typeof(Text)) f.SetValue(s, Make<Text>(f.Name));
+		return s;
+	}
+
+	static GameObject Field(object s, string name) => (GameObject)s.GetType().GetField(name).GetValue(s);
+	static int[] On(object s, string prefix, int from) => Enumerable.Range(from, 21 - from).Where(i => Field(s, prefix + i).activeSelf).ToArray();
+	static float A(GameObject g) => g.GetComponent<Renderer>().material.color.a;
+
+	/// <summary>The main camera at the origin facing +z and a collider of this name straight ahead, hit by a click at the centre.</summary>
+	static void Ahead(string name)
+	{
+		GameObject cam = Make("Main Camera");
+		cam.tag = "MainCamera";
+		cam.AddComponent<Camera>();
+		Make<BoxCollider>(name).transform.position = new Vector3(0, 0, 5);
+	}
+
+	[Fact]
+	public void BowCarouselRightArrowFadesBow1OutAndBow2In()
+	{
+		Ahead("RightArrow");
+		BowSelectionS s = Build(() =>
+		{
+			BowSelectionS b = Fill<BowSelectionS>("BowSelection");
+			foreach (GameObject g in new[] { b.bow1, b.bow2, b.bow3, b.bow4 }) g.AddComponent<MeshRenderer>();
+			b.previousBtn.SetActive(false);
+			return b;
+		});
+		Engine.Run(1.1f);
+		Assert.Equal(new[] { 1f, 0, 0, 0 }, new[] { A(s.bow1), A(s.bow2), A(s.bow3), A(s.bow4) });
+		Click(640, 400);
+		Engine.Run(0.3f);
+		Assert.InRange(A(s.bow2), 0.01f, 0.99f);
+		Engine.Run(0.8f);
+		Assert.Equal(1, s.count);
+		Assert.Equal(new[] { 0f, 1, 0, 0 }, new[] { A(s.bow1), A(s.bow2), A(s.bow3), A(s.bow4) });
+		Assert.True(s.previousBtn.activeSelf);
+	}
+
+	static BowSelectionPage BowPage()
+	{
+		BowSelectionPage p = Build(() =>
+		{
+			BowSelectionPage b = Fill<BowSelectionPage>("BowSelectionPage");
+			b.bows = new GameObject[6];
+			b.bowname = new GameObject[6];
+			for (int i = 0; i < 6; i++) { b.bows[i] = Make("Bow" + (i + 1)); b.bowname[i] = Make("BowName" + (i + 1)); }
+			return b;
+		});
+		Engine.Step(Frame);
+		return p;
+	}
+
+	static int[] Bows() => PlayerPrefsX.GetIntArray("TargetArcheryBows", 1, 10);
+
+	[Fact]
+	public void BowPageShowsBow2ForSaleAndBuysNothingWithoutEnoughCoins()
+	{
+		BowSwitcher.currentBow = 1;
+		BowSelectionPage p = BowPage();
+		Assert.Equal("100", p.totalcoins.text);
+		Assert.Equal("Selected", p.statustext.text);
+		p.OnNextBowClick();
+		Assert.True(p.bows[1].activeSelf && p.bowname[1].activeSelf);
+		Assert.False(p.bows[0].activeSelf);
+		Assert.Equal(new[] { "2000", "1.75M", "30 45 55 LBS", "150-180M" }, new[] { p.bowcosttxt.text, p.length.text, p.range.text, p.draweigh.text });
+		Assert.True(p.buybtn.activeSelf);
+		Assert.False(p.statusobj.activeSelf);
+		p.B2Click();
+		p.OnBuyClick();
+		Assert.Equal(1, BowSwitcher.currentBow);
+		Assert.Equal(100, CoinManager.GetTotalCoins());
+		Assert.True(p.buybtn.activeSelf);
+		Assert.Equal(1, Bows()[1]);
+	}
+
+	[Fact]
+	public void BowPageBuysBow2WhichStaysOwnedAndCanBeSelected()
+	{
+		BowSwitcher.currentBow = 1;
+		CoinManager.AddCoins(2400);
+		BowSelectionPage p = BowPage();
+		p.OnNextBowClick();
+		p.OnBuyClick();
+		Assert.Equal(500, CoinManager.GetTotalCoins());
+		Assert.Equal("Purchase Success", p.statustext.text);
+		Assert.False(p.buybtn.activeSelf);
+		Assert.Equal(0, Bows()[1]);
+		p.B2Click();
+		Assert.Equal(2, BowSwitcher.currentBow);
+		Assert.Equal("Selected", p.statustext.text);
+		p = BowPage();
+		p.OnNextBowClick();
+		Assert.False(p.buybtn.activeSelf);
+		Assert.True(p.statusobj.activeSelf);
+		Assert.Equal("Selected", p.statustext.text);
+	}
+
+	static void Press<T>(string button) where T : Component, new()
+	{
+		Ahead(button);
+		Build(() => Fill<T>(typeof(T).Name));
+		Engine.Step(Frame);
+		Click(640, 400);
+	}
+
+	[Fact]
+	public void OldMenuStartAndClassicButtonsSetTheModeAndOpenTheirScenes()
+	{
+		MenuPageOld.classicMode = true;
+		Press<MenuPageOld>("StartBtn");
+		Assert.False(MenuPageOld.classicMode);
+		Assert.False(MenuPageOld.timerModeBool);
+		Assert.Equal("WorldSelection", Application.loadedLevelName);
+		Loading1.levelName = "";
+		Press<MenuPageOld>("ClassicMode");
+		Assert.True(MenuPageOld.classicMode);
+		Assert.Equal("ClassicMode", Loading1.levelName);
+		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void OldLevelCompleteAddsTheLevelScoreAndNextGoesThroughLoading()
+	{
+		PlayerPrefs.SetInt("Level", 19);
+		PlayerPrefs.SetInt(gameEnum.TotalScore, 500);
+		MenuPage.classicMode = false;
+		Press<LevelCompleteBackup>("NextBtn");
+		Assert.Equal(12000, PlayerPrefs.GetInt("Score"));
+		Assert.Equal(12500, PlayerPrefs.GetInt(gameEnum.TotalScore));
+		Assert.Equal(20, PlayerPrefs.GetInt("Level"));
+		Assert.Equal("InGame", Loading1.levelName);
+		Assert.Equal("Loading", Application.loadedLevelName);
+		MenuPage.classicMode = true;
+		PlayerPrefs.SetInt("Level", 25);
+		Press<LevelCompleteBackup>("NextBtn");
+		Assert.Equal(21, PlayerPrefs.GetInt("Level"));
+		Assert.Equal("classicmode", Loading1.levelName);
+	}
+
+	[Fact]
+	public void TimedModePageOpensTheSavedNumberOfLevels()
+	{
+		PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 5);
+		TMLVScript p = Build(() => Fill<TMLVScript>("TMLV"));
+		Engine.Step(Frame);
+		Assert.Equal(Enumerable.Range(1, 5), On(p, "btn", 1));
+		Assert.Equal(Enumerable.Range(6, 15), On(p, "lock", 2));
+		Engine.LoadScene("Empty");
+		PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 20);
+		GameObject unlock = null;
+		p = Build(() => { unlock = Make("Unlock-levels"); return Fill<TMLVScript>("TMLV"); });
+		Engine.Step(Frame);
+		Assert.False(unlock.activeSelf);
+		Assert.Equal(Enumerable.Range(1, 20), On(p, "btn", 1));
+		Assert.Empty(On(p, "lock", 2));
+	}
+
+	static int[] Live(TargetAnimL6 r) => Enumerable.Range(1, 6).Where(i => Field(r, "target" + i).GetComponent<BoxCollider>().enabled).ToArray();
+
+	[Fact]
+	public void SixTargetRowMovesTheLiveColliderAlongWithEachHit()
+	{
+		TargetAnimScriptS.hitted = false;
+		GameManager.level_to_play = 6;
+		Engine.RegisterPrefab("arr", Scenes.Arrow);
+		TargetAnimL6 row = Build(() =>
+		{
+			soundcontroller sc = Make<soundcontroller>("soundclipps");
+			sc.soundObjs = new[] { new AudioClip() };
+			sc.gameObject.AddComponent<AudioSource>();
+			GameManager gm = Make<GameManager>("GameManager");
+			gm.levels = new GameObject[0];
+			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9 };
+			TargetAnimL6 r = Fill<TargetAnimL6>("Level6");
+			for (int i = 1; i <= 6; i++) Field(r, "target" + i).AddComponent<BoxCollider>().isTrigger = true;
+			r.target1.AddComponent<TargetAnimScriptS>();
+			r.target1.transform.position = new Vector3(0, 0, 10);
+			return r;
+		});
+		Engine.Step(Frame);
+		Assert.Equal(new[] { 1 }, Live(row));
+		// An arrow shot into target1: its trigger marks the hit, the row moves on the next frame.
+		Object.Instantiate(Resources.Load("arr"), new Vector3(0, 0, 9), Quaternion.identity);
+		Engine.Step(Frame);
+		Assert.True(TargetAnimScriptS.hitted);
+		Engine.Step(Frame);
+		Assert.Equal(new[] { 2 }, Live(row));
+		TargetAnimScriptS.hitted = true;
+		Engine.Step(Frame);
+		Assert.Equal(new[] { 3 }, Live(row));
+		Assert.DoesNotContain("Exception", Log);
+	}
+}
