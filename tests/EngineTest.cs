@@ -33,6 +33,16 @@ public abstract class EngineTest : IDisposable
 	protected static GameObject Make(string name, Transform parent = null) => Scenes.Make(name, parent);
 	protected static T Make<T>(string name, Transform parent = null) where T : Component, new() => Scenes.Make<T>(name, parent);
 
+	/// <summary>The script on a new object, each of its GameObject and Text fields given an object named after the field.</summary>
+	protected static T Filled<T>(string name) where T : Component, new()
+	{
+		T script = Make<T>(name);
+		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
+			if (f.FieldType == typeof(GameObject)) f.SetValue(script, Make(f.Name));
+			else if (f.FieldType == typeof(UnityEngine.UI.Text)) f.SetValue(script, Make<UnityEngine.UI.Text>(f.Name));
+		return script;
+	}
+
 	/// <summary>Creates objects as a scene would, waking them once their fields are set.</summary>
 	protected static T Build<T>(Func<T> build)
 	{

@@ -176,15 +176,46 @@ public class LevelTests : EngineTest
 	}
 
 	[Fact]
-	public void ChallengeModePlaysLevel21()
+	public void MenuButtonsOpenTheirPagesAndTheChallengePlaysLevel21()
 	{
-		Engine.LoadScene("MenuPage");
+		foreach (string[] button in new[] { new[] { "ArcadeMode", "R_SelectLevel" }, new[] { "Settings", "SettingPage" }, new[] { "Store", "StorePage" }, new[] { "ChallengeMode", "InGame" } })
+		{
+			Engine.LoadScene("MenuPage");
+			Engine.Step(Frame);
+			UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject = GameObject.Find(button[0]);
+			Object.FindObjectOfType<MenuPage>().MenuActions(button[0]);
+			Engine.Run(0.4f, Frame);
+			Assert.Equal("MenuPage", Application.loadedLevelName);
+			Engine.Run(0.2f, Frame);
+			Assert.Equal(button[1], Application.loadedLevelName);
+		}
 		Engine.Step(Frame);
-		UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject = GameObject.Find("ChallengeMode");
-		Object.FindObjectOfType<MenuPage>().MenuActions("ChallengeMode");
-		Engine.Run(1, Frame);
-		Assert.Equal("InGame", Application.loadedLevelName);
 		Assert.Equal(21, GameController.currentLevel);
 		Assert.True(GameObject.Find("Level21").activeInHierarchy);
+	}
+
+	[Fact]
+	public void PickerPagesByTenAndLeadsToUpgradeAndHome()
+	{
+		for (int level = 2; level <= 12; level++) GameManager.UnlockLevel(level);
+		Engine.LoadScene("R_SelectLevel");
+		Engine.Run(1.5f, Frame);
+		LevelSelection picker = Object.FindObjectOfType<LevelSelection>();
+		Assert.True(picker.icons[10].activeSelf && !picker.icons[9].activeSelf);
+		picker.Left();
+		Engine.Run(1.5f, Frame);
+		Assert.True(picker.icons[9].activeSelf && !picker.icons[10].activeSelf);
+		picker.Right();
+		Engine.Run(1.5f, Frame);
+		Assert.True(picker.icons[19].activeSelf && !picker.icons[0].activeSelf);
+
+		UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject = GameObject.Find("BowUpgrade");
+		picker.OnBowUpgradeClick();
+		Engine.Run(0.6f, Frame);
+		Assert.Equal("Upgrade", Application.loadedLevelName);
+		Engine.LoadScene("R_SelectLevel");
+		Object.FindObjectOfType<LevelSelection>().OnCloseClick();
+		Engine.Run(0.6f, Frame);
+		Assert.Equal("MenuPage", Application.loadedLevelName);
 	}
 }

@@ -6,16 +6,6 @@ using Object = UnityEngine.Object;
 
 public class PagesTests : EngineTest
 {
-	/// <summary>The script on a new object, each GameObject and Text field given an object named after the field.</summary>
-	static T Fill<T>(string name) where T : Component, new()
-	{
-		T s = Make<T>(name);
-		foreach (var f in typeof(T).GetFields())
-			if (f.FieldType == typeof(GameObject)) f.SetValue(s, Make(f.Name));
-			else if (f.FieldType == typeof(Text)) f.SetValue(s, Make<Text>(f.Name));
-		return s;
-	}
-
 	static GameObject Field(object s, string name) => (GameObject)s.GetType().GetField(name).GetValue(s);
 	static int[] On(object s, string prefix, int from) => Enumerable.Range(from, 21 - from).Where(i => Field(s, prefix + i).activeSelf).ToArray();
 	static float A(GameObject g) => g.GetComponent<Renderer>().material.color.a;
@@ -35,7 +25,7 @@ public class PagesTests : EngineTest
 		Ahead("RightArrow");
 		BowSelectionS s = Build(() =>
 		{
-			BowSelectionS b = Fill<BowSelectionS>("BowSelection");
+			BowSelectionS b = Filled<BowSelectionS>("BowSelection");
 			foreach (GameObject g in new[] { b.bow1, b.bow2, b.bow3, b.bow4 }) g.AddComponent<MeshRenderer>();
 			b.previousBtn.SetActive(false);
 			return b;
@@ -55,7 +45,7 @@ public class PagesTests : EngineTest
 	{
 		BowSelectionPage p = Build(() =>
 		{
-			BowSelectionPage b = Fill<BowSelectionPage>("BowSelectionPage");
+			BowSelectionPage b = Filled<BowSelectionPage>("BowSelectionPage");
 			b.bows = new GameObject[6];
 			b.bowname = new GameObject[6];
 			for (int i = 0; i < 6; i++) { b.bows[i] = Make("Bow" + (i + 1)); b.bowname[i] = Make("BowName" + (i + 1)); }
@@ -113,7 +103,7 @@ public class PagesTests : EngineTest
 	static void Press<T>(string button) where T : Component, new()
 	{
 		Ahead(button);
-		Build(() => Fill<T>(typeof(T).Name));
+		Build(() => Filled<T>(typeof(T).Name));
 		Engine.Step(Frame);
 		Click(640, 400);
 	}
@@ -156,14 +146,14 @@ public class PagesTests : EngineTest
 	public void TimedModePageOpensTheSavedNumberOfLevels()
 	{
 		PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 5);
-		TMLVScript p = Build(() => Fill<TMLVScript>("TMLV"));
+		TMLVScript p = Build(() => Filled<TMLVScript>("TMLV"));
 		Engine.Step(Frame);
 		Assert.Equal(Enumerable.Range(1, 5), On(p, "btn", 1));
 		Assert.Equal(Enumerable.Range(6, 15), On(p, "lock", 2));
 		Engine.LoadScene("Empty");
 		PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 20);
 		GameObject unlock = null;
-		p = Build(() => { unlock = Make("Unlock-levels"); return Fill<TMLVScript>("TMLV"); });
+		p = Build(() => { unlock = Make("Unlock-levels"); return Filled<TMLVScript>("TMLV"); });
 		Engine.Step(Frame);
 		Assert.False(unlock.activeSelf);
 		Assert.Equal(Enumerable.Range(1, 20), On(p, "btn", 1));
@@ -186,7 +176,7 @@ public class PagesTests : EngineTest
 			GameManager gm = Make<GameManager>("GameManager");
 			gm.levels = new GameObject[0];
 			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9 };
-			TargetAnimL6 r = Fill<TargetAnimL6>("Level6");
+			TargetAnimL6 r = Filled<TargetAnimL6>("Level6");
 			for (int i = 1; i <= 6; i++) Field(r, "target" + i).AddComponent<BoxCollider>().isTrigger = true;
 			r.target1.AddComponent<TargetAnimScriptS>();
 			r.target1.transform.position = new Vector3(0, 0, 10);
@@ -204,5 +194,44 @@ public class PagesTests : EngineTest
 		Engine.Step(Frame);
 		Assert.Equal(new[] { 3 }, Live(row));
 		Assert.DoesNotContain("Exception", Log);
+	}
+
+	[Fact]
+	public void BackupMenuButtonsSetTheModeAndOpenTheirScenes()
+	{
+		PlayerPrefs.SetInt(gameEnum.TotalScore, 7);
+		Ahead("ArcadeModeBtn");
+		Build(() => Filled<MenuPageBackup>("MenuPageBackup"));
+		Engine.Step(Frame);
+		Assert.Equal(20, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
+		Assert.Equal(1500007, PlayerPrefs.GetInt(gameEnum.TotalScore));
+		Click(640, 400);
+		Assert.Equal("WorldSelection", Application.loadedLevelName);
+		Assert.False(MenuPageBackup.classicMode || MenuPageBackup.timerModeBool);
+
+		Ahead("TimeModeBtn");
+		Build(() => Filled<MenuPageBackup>("MenuPageBackup"));
+		Engine.Step(Frame);
+		Click(640, 400);
+		Assert.Equal("Loading", Application.loadedLevelName);
+		Assert.Equal("WorldSelection", Loading1.levelName);
+		Assert.True(MenuPageBackup.timerModeBool);
+		MenuPageBackup.timerModeBool = false;
+	}
+
+	[Fact]
+	public void OlderIconsOpenCharacterSelectionWithTheirLevelAndHomeAndBackLeave()
+	{
+		string[][] cases = { new[] { "Icon4", "CharacterSelection" }, new[] { "home", "MenuPage" }, new[] { "backbtn", "WorldSelection" } };
+		foreach (string[] c in cases)
+		{
+			Engine.LoadScene("Picker");
+			Make<AudioSource>("ButtonclickSound");
+			Ahead(c[0]);
+			GameObject.Find(c[0]).AddComponent<LVMouseDetector>();
+			Click(640, 400);
+			Assert.Equal(c[1], Application.loadedLevelName);
+		}
+		Assert.Equal(4, PlayerPrefs.GetInt("Level"));
 	}
 }

@@ -29,16 +29,6 @@ public class StoreTests : EngineTest
 		return Make<JStore>("JStore");
 	});
 
-	// A script whose GameObject and Text fields get blank objects named after them.
-	static T Filled<T>(string name) where T : Component, new()
-	{
-		T s = Make<T>(name);
-		foreach (var f in typeof(T).GetFields())
-			if (f.FieldType == typeof(GameObject)) f.SetValue(s, Make(f.Name));
-			else if (f.FieldType == typeof(Text)) f.SetValue(s, Make<Text>(f.Name));
-		return s;
-	}
-
 	static BowSelectionPage BowPage() => Build(() =>
 	{
 		BowSelectionPage p = Filled<BowSelectionPage>("BowSelectionPage");
@@ -226,5 +216,19 @@ public class StoreTests : EngineTest
 		more.ShowMoreGames();
 		Assert.Contains("market://search?q=pub:Sample Studio", Application.openedURLs);
 		BribeviaMoreGames.ExitPageURL = string.Empty;
+	}
+
+	[Fact]
+	public void PromoCodeWorksOnceAndAWrongOneIsRefused()
+	{
+		Services();
+		CallBAcksVideoInapps callbacks = GirlGameConfigs.mee.GetComponent<CallBAcksVideoInapps>();
+		callbacks.onPromoCodeCallBack("no");
+		Assert.Contains("Promo Code Invalid", Log);
+		callbacks.onPromoCodeCallBack("yes");
+		Assert.Contains("Successfully Promo Code activated", Log);
+		Assert.Equal("Used", PlayerPrefs.GetString("IsPromocodeUsed"));
+		callbacks.onPromoCodeCallBack("yes");
+		Assert.Contains("Promo Code already used", Log);
 	}
 }
