@@ -158,6 +158,7 @@ namespace UnityEngine
 	{
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal double wakeAt;
+		internal int wakeFrame;
 		internal bool done;
 	}
 

@@ -97,7 +97,7 @@ namespace UnityEngine
 					Call(b, t.method);
 				}
 				foreach (Coroutine c in b.routines.ToArray())
-					if (!c.done && Time.now + 1e-6 >= c.wakeAt && Object.Alive(b) && b.gameObject.activeInHierarchy) Advance(b, c);
+					if (!c.done && Time.now + 1e-6 >= c.wakeAt && Time.frameCount >= c.wakeFrame && Object.Alive(b) && b.gameObject.activeInHierarchy) Advance(b, c);
 				b.routines.RemoveAll(c => c.done);
 			}
 			foreach (MonoBehaviour b in Scripts())
@@ -147,7 +147,9 @@ namespace UnityEngine
 				if (!more) { c.stack.Pop(); continue; }
 				object y = top.Current;
 				if (y is IEnumerator inner) { c.stack.Push(inner); continue; }
-				c.wakeAt = y is WaitForSeconds w ? Time.now + w.seconds : Time.now + 1e-5;
+				// A wait counts scaled time; anything else resumes on the next frame, even with time stopped.
+				c.wakeAt = y is WaitForSeconds w ? Time.now + w.seconds : 0;
+				c.wakeFrame = Time.frameCount + 1;
 				return;
 			}
 			c.done = true;
@@ -277,7 +279,14 @@ namespace UnityEngine
 					// A script's copy gets its public fields, as the engine copies what a scene saves.
 					cc = (Component)Activator.CreateInstance(c.GetType(), true);
 					foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-						if (!f.IsNotSerialized && !f.IsInitOnly) f.SetValue(cc, f.GetValue(c));
+					{
+						if (f.IsNotSerialized || f.IsInitOnly) continue;
+						object v = f.GetValue(c);
+						// Arrays and lists are saved by value, so the copy gets its own.
+						if (v is Array a) v = a.Clone();
+						else if (v is IList l && v.GetType().IsGenericType) v = Activator.CreateInstance(v.GetType(), l);
+						f.SetValue(cc, v);
+					}
 				}
 				cc.destroyed = false;
 				cc.OnCloned();
@@ -303,6 +312,9 @@ namespace UnityEngine
 							copy.SetValue(!ReferenceEquals(arr[i], null) && map.TryGetValue(arr[i], out Object e) ? e : arr[i], i);
 						f.SetValue(c, copy);
 					}
+					else if (v is IList list && !(v is Array))
+						for (int i = 0; i < list.Count; i++)
+							if (list[i] is Object e && map.TryGetValue(e, out Object me)) list[i] = me;
 				}
 		}
 
