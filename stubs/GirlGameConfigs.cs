@@ -45,9 +45,13 @@ public class GirlGameConfigs : MonoBehaviour
 		gameObject.SendMessage("VideoWatchedCallBacks", watched);
 	}
 
+	// How many times the exit page was shown.
+	public int exitCounter;
+
 	public void setCounterExit()
 	{
-		Debug.Log("GirlGameConfigs: exit page counted");
+		exitCounter++;
+		Debug.Log("GirlGameConfigs: exit page counted: " + exitCounter);
 	}
 
 	public void shareWhatsapp(string text)

@@ -208,7 +208,7 @@ public class StoreTests : EngineTest
 		BribeviaMoreGames.ExitPageURL = "http://exit.example";
 		Escape();
 		Assert.Contains("showWebView(http://exit.example", Log);
-		Assert.Contains("exit page counted", Log);
+		Assert.Equal(1, GirlGameConfigs.mee.exitCounter);
 		Escape();
 		Assert.Contains("hideWebView", Log);
 		Assert.Equal(1, quit.asked);
