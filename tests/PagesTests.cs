@@ -135,11 +135,17 @@ public class PagesTests : EngineTest
 		Assert.Equal(20, PlayerPrefs.GetInt("Level"));
 		Assert.Equal("InGame", Loading1.levelName);
 		Assert.Equal("Loading", Application.loadedLevelName);
+		// Classic mode's Next names the scene in another case; Loading still opens it.
 		MenuPage.classicMode = true;
 		PlayerPrefs.SetInt("Level", 25);
+		Engine.RegisterScene("Loading", () => Make<Loading1>("Loading"));
+		Engine.RegisterScene("ClassicMode", () => Make("Classic"));
 		Press<LevelCompleteBackup>("NextBtn");
 		Assert.Equal(21, PlayerPrefs.GetInt("Level"));
 		Assert.Equal("classicmode", Loading1.levelName);
+		Engine.Run(1.1f);
+		Assert.Equal("ClassicMode", Application.loadedLevelName);
+		Assert.NotNull(GameObject.Find("Classic"));
 	}
 
 	[Fact]

@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<string> sceneOrder = new List<string>();
-		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase);
 		static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		static readonly List<KeyValuePair<Object, double>> doomed = new List<KeyValuePair<Object, double>>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
@@ -32,7 +32,7 @@ namespace UnityEngine
 			EventSystems.EventSystem.current.currentSelectedGameObject = null;
 		}
 
-		/// <summary>Registers the builder that creates a scene's objects; scenes are numbered in this order.</summary>
+		/// <summary>Registers the builder that creates a scene's objects; scenes are numbered in this order and found by name whatever the case.</summary>
 		public static void RegisterScene(string name, Action build)
 		{
 			if (!scenes.ContainsKey(name)) sceneOrder.Add(name);
@@ -233,8 +233,8 @@ namespace UnityEngine
 			foreach (GameObject g in SceneObjects())
 				if (g.transform.parent == null && !g.transform.root.gameObject.keep) DestroyNow(g);
 			doomed.RemoveAll(d => !Object.Alive(d.Key));
-			Application.loadedLevelName = name;
-			Application.loadedLevel = sceneOrder.IndexOf(name);
+			Application.loadedLevel = sceneOrder.FindIndex(s => scenes.Comparer.Equals(s, name));
+			Application.loadedLevelName = Application.loadedLevel < 0 ? name : sceneOrder[Application.loadedLevel];
 			if (scenes.TryGetValue(name, out Action build)) Build(build);
 		}
 
