@@ -13,7 +13,7 @@ public class iTween : MonoBehaviour
 	Hashtable args;
 	string kind;
 	float time, delay, t;
-	bool local, unscaled, began, back;
+	bool local, unscaled, began, running, back;
 	EaseType ease;
 	LoopType loop;
 	Vector3 a, b;
@@ -36,22 +36,36 @@ public class iTween : MonoBehaviour
 	public static void ValueTo(GameObject go, Hashtable h) { Launch(go, h, "value", false); }
 	public static void PunchScale(GameObject go, Hashtable h) { Launch(go, h, "punch", false); }
 	public static void ShakeRotation(GameObject go, Hashtable h) { Launch(go, h, "shake", false); }
-	public static void Stop() { Halt(null, null); }
-	public static void Stop(GameObject go) { if (go != null) Halt(go, null); }
+	public static void Stop() { Halt(null); }
+	public static void Stop(GameObject go) { if (go != null) Halt(go); }
 
-	// Ends the tweens of an object (all objects when null) of a kind (any kind when null); a kind's
-	// tween still waiting out its delay is left to run, as the game's staggered calls expect.
-	static void Halt(GameObject go, string kind)
+	// Ends the tweens of an object (all objects when null).
+	static void Halt(GameObject go)
 	{
 		all.RemoveAll(o => o == null || o.gameObject == null);
 		foreach (iTween o in all.ToArray())
-			if ((go == null || o.gameObject == go) && (kind == null || o.kind == kind && o.began)) o.Kill();
+			if (go == null || o.gameObject == go) o.Kill();
+	}
+
+	// A clash is settled when a tween begins, after its delay: if the object runs a tween of the kind
+	// with the same arguments, this one is dropped and that one goes on; otherwise that one gives way.
+	bool Clash()
+	{
+		running = true;
+		foreach (iTween o in gameObject.GetComponents<iTween>())
+			if (o != this && o.kind == kind && o.running)
+			{
+				bool same = o.args.Count == args.Count;
+				foreach (DictionaryEntry e in args) same = same && Equals(o.args[e.Key], e.Value);
+				if (same) { Kill(); return true; }
+				o.Kill();
+			}
+		return false;
 	}
 
 	static void Launch(GameObject go, Hashtable h, string kind, bool from)
 	{
 		if (go == null) return;
-		Halt(go, kind);
 		iTween w = go.AddComponent<iTween>();
 		all.Add(w);
 		w.args = h;
@@ -78,6 +92,7 @@ public class iTween : MonoBehaviour
 		if (kind == null) return;
 		if (delay > 1e-4f) { delay -= dt; if (delay > 1e-4f) return; dt = -delay; }
 		if (!began) Begin(false);
+		if (!running && Clash()) return;
 		t += dt;
 		float p = time > 0 ? Mathf.Clamp01((t + 1e-4f) / time) : 1, k = back ? 1 - p : p;
 		if (kind == "punch" || kind == "shake") Set(a + b * (Mathf.Sin(k * Mathf.PI * (kind == "shake" ? 8 : 4)) * (1 - k)));

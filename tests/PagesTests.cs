@@ -169,7 +169,7 @@ public class PagesTests : EngineTest
 	static int[] Live(TargetAnimL6 r) => Enumerable.Range(1, 6).Where(i => Field(r, "target" + i).GetComponent<BoxCollider>().enabled).ToArray();
 
 	[Fact]
-	public void SixTargetRowMovesTheLiveColliderAlongWithEachHit()
+	public void SixTargetRowFlipsTheHitTargetDownAndRaisesTheNext()
 	{
 		TargetAnimScriptS.hitted = false;
 		GameManager.level_to_play = 6;
@@ -184,6 +184,7 @@ public class PagesTests : EngineTest
 			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9 };
 			TargetAnimL6 r = Filled<TargetAnimL6>("Level6");
 			for (int i = 1; i <= 6; i++) Field(r, "target" + i).AddComponent<BoxCollider>().isTrigger = true;
+			for (int i = 2; i <= 6; i++) Field(r, "target" + i).transform.eulerAngles = new Vector3(90, 0, 0);
 			r.target1.AddComponent<TargetAnimScriptS>();
 			r.target1.transform.position = new Vector3(0, 0, 10);
 			return r;
@@ -196,6 +197,10 @@ public class PagesTests : EngineTest
 		Assert.True(TargetAnimScriptS.hitted);
 		Engine.Step(Frame);
 		Assert.Equal(new[] { 2 }, Live(row));
+		// The same calls, made every frame, let the first run: target1 falls flat, target2 springs up.
+		Engine.Run(1.5f, Frame);
+		Assert.Equal(90, row.target1.transform.eulerAngles.x, 0.5f);
+		Assert.Equal(0, row.target2.transform.eulerAngles.x, 0.5f);
 		TargetAnimScriptS.hitted = true;
 		Engine.Step(Frame);
 		Assert.Equal(new[] { 3 }, Live(row));

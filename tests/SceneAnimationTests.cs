@@ -98,6 +98,32 @@ public class SceneAnimationTests : EngineTest
 	}
 
 	[Fact]
+	public void TheFallingBalloonSetsTheWallSwingingFromEndToEnd()
+	{
+		GameObject wall = null;
+		Engine.Build(() =>
+		{
+			TriggerCollider_L6 sw = Make<TriggerCollider_L6>("Switch");
+			sw.gameObject.AddComponent<BoxCollider>();
+			wall = sw.wall = Make("Wall");
+			GameObject balloon = Make("Balloon_base");
+			balloon.transform.position = V(0, 1.2f, 0);
+			balloon.AddComponent<BoxCollider>();
+			balloon.AddComponent<Rigidbody>();
+		});
+		float low = 0, high = 0;
+		for (int i = 0; i < 500; i++)
+		{
+			Engine.Step(Frame);
+			low = Mathf.Min(low, wall.transform.localPosition.z);
+			high = Mathf.Max(high, wall.transform.localPosition.z);
+		}
+		Assert.Equal(-5, low, 0.01f);
+		Assert.Equal(36, high, 0.01f);
+		Clean();
+	}
+
+	[Fact]
 	public void PerFrameMoversTurnBySetRatesReverseAtTheirTriggersAndClamp()
 	{
 		GameController.currentLevel = 16;
