@@ -18,6 +18,8 @@ public class GirlGameConfigs : MonoBehaviour
 
 	public string[] skus;
 	public int videoRewardCoinsToAdd;
+	// How many times the exit page was shown.
+	public int exitCounter;
 
 	void Awake()
 	{
@@ -44,9 +46,6 @@ public class GirlGameConfigs : MonoBehaviour
 		watchNextVideoFully = false;
 		gameObject.SendMessage("VideoWatchedCallBacks", watched);
 	}
-
-	// How many times the exit page was shown.
-	public int exitCounter;
 
 	public void setCounterExit()
 	{
