@@ -23,6 +23,7 @@ public abstract class EngineTest : IDisposable
 		GirlGameConfigs.watchNextVideoFully = false;
 		Facebook.Unity.AccessToken.CurrentAccessToken = null;
 		Facebook.Unity.FB.nextShareResult = null;
+		BowSwitcher.currentBow = 1;
 		Console.SetOut(log);
 	}
 

@@ -12,7 +12,6 @@ public class LevelTests : EngineTest
 	{
 		Scenes.Register();
 		GameManager.level_to_play = 1;
-		BowSwitcher.currentBow = 1;
 	}
 
 	static void Play(int level)

@@ -60,7 +60,6 @@ public class PagesTests : EngineTest
 	[Fact]
 	public void BowPageShowsBow2ForSaleAndBuysNothingWithoutEnoughCoins()
 	{
-		BowSwitcher.currentBow = 1;
 		BowSelectionPage p = BowPage();
 		Assert.Equal("100", p.totalcoins.text);
 		Assert.Equal("Selected", p.statustext.text);
@@ -81,7 +80,6 @@ public class PagesTests : EngineTest
 	[Fact]
 	public void BowPageBuysBow2WhichStaysOwnedAndCanBeSelected()
 	{
-		BowSwitcher.currentBow = 1;
 		CoinManager.AddCoins(2400);
 		BowSelectionPage p = BowPage();
 		p.OnNextBowClick();
