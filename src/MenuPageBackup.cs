@@ -57,7 +57,7 @@ public class MenuPageBackup : MonoBehaviour {
         // Hidden until CrackedEffect shows it after the arrow lands.
         cracked.gameObject.SetActive(false);
         Time.timeScale = 1;
-        timerModeBool=false;
+        MenuPage.timerModeBool=false;
 
     }
 
@@ -154,15 +154,15 @@ public class MenuPageBackup : MonoBehaviour {
 				
 				case "ArcadeModeBtn":
 
-				 classicMode = false;
-				timerModeBool=false;
+				 MenuPage.classicMode = false;
+				MenuPage.timerModeBool=false;
 				Application.LoadLevel("WorldSelection");
 				break;
 				
 				case "TimeModeBtn":
 				
-				 classicMode = false;
-				timerModeBool=true;
+				 MenuPage.classicMode = false;
+				MenuPage.timerModeBool=true;
 				// The target scene is stored in Loading1.levelName before the Loading scene is
 				// loaded.
 				Loading1.levelName="WorldSelection";
@@ -171,7 +171,7 @@ public class MenuPageBackup : MonoBehaviour {
 
 				case "ClassicMode":
 				
-				 classicMode = true;
+				 MenuPage.classicMode = true;
 				Loading1.levelName="ClassicMode";
 				
 				Application.LoadLevel("Loading");

@@ -47,7 +47,7 @@ public class MenuPageOld : MonoBehaviour
         PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 20);
         // Restores normal time in case a paused scene left timeScale at 0.
         Time.timeScale = 1;
-        timerModeBool = false;
+        MenuPage.timerModeBool = false;
         // Each element slides in slightly after the one before, from 0.1 s to 0.5 s.
         iTween.MoveTo(mTitle.gameObject, iTween.Hash("x",0f,"time",0.1, "delay", 0.1));
         iTween.MoveTo(mPlayBtn.gameObject, iTween.Hash("x", 0f, "time", 0.1,"delay",0.12));
@@ -82,17 +82,17 @@ public class MenuPageOld : MonoBehaviour
             {
 
                 case "StartBtn":
-                    classicMode = false;
-                    timerModeBool = false;
+                    MenuPage.classicMode = false;
+                    MenuPage.timerModeBool = false;
                     Application.LoadLevel("WorldSelection");
                     break;
                 case "TimeAttack":
-                    classicMode = false;
-                    timerModeBool = true;
+                    MenuPage.classicMode = false;
+                    MenuPage.timerModeBool = true;
                     Application.LoadLevel("SelectLevelTimeMode");
                     break;
                 case "ClassicMode":
-                    classicMode = true;
+                    MenuPage.classicMode = true;
                     // This scene name differs in case from "classicmode" in LevelCompleteBackup.
                     // The streaming check and the load use the name exactly as given.
                     Loading1.levelName = "ClassicMode";

@@ -109,14 +109,14 @@ public class PagesTests : EngineTest
 	[Fact]
 	public void OldMenuStartAndClassicButtonsSetTheModeAndOpenTheirScenes()
 	{
-		MenuPageOld.classicMode = true;
+		MenuPage.classicMode = true;
 		Press<MenuPageOld>("StartBtn");
-		Assert.False(MenuPageOld.classicMode);
-		Assert.False(MenuPageOld.timerModeBool);
+		Assert.False(MenuPage.classicMode);
+		Assert.False(MenuPage.timerModeBool);
 		Assert.Equal("WorldSelection", Application.loadedLevelName);
 		Loading1.levelName = "";
 		Press<MenuPageOld>("ClassicMode");
-		Assert.True(MenuPageOld.classicMode);
+		Assert.True(MenuPage.classicMode);
 		Assert.Equal("ClassicMode", Loading1.levelName);
 		Assert.Equal("Loading", Application.loadedLevelName);
 	}
@@ -216,16 +216,22 @@ public class PagesTests : EngineTest
 		Assert.Equal(1500007, PlayerPrefs.GetInt(gameEnum.TotalScore));
 		Click(640, 400);
 		Assert.Equal("WorldSelection", Application.loadedLevelName);
-		Assert.False(MenuPageBackup.classicMode || MenuPageBackup.timerModeBool);
+		Assert.False(MenuPage.classicMode || MenuPage.timerModeBool);
 
+		// Time mode goes through Loading to the worlds, whose world opens the timed levels.
+		Engine.RegisterScene("Loading", () => Make<Loading1>("Loading"));
+		Engine.RegisterScene("WorldSelection", () => Filled<WorldSelection>("WorldSelection"));
 		Ahead("TimeModeBtn");
 		Build(() => Filled<MenuPageBackup>("MenuPageBackup"));
 		Engine.Step(Frame);
 		Click(640, 400);
-		Assert.Equal("Loading", Application.loadedLevelName);
 		Assert.Equal("WorldSelection", Loading1.levelName);
-		Assert.True(MenuPageBackup.timerModeBool);
-		MenuPageBackup.timerModeBool = false;
+		Engine.Run(1.1f);
+		Assert.Equal("WorldSelection", Application.loadedLevelName);
+		GameObject.Find("WorldSelection").SendMessage("OpenLevel");
+		Engine.Step(Frame);
+		Assert.Equal("LevelSelectionTimeMode", Application.loadedLevelName);
+		MenuPage.timerModeBool = false;
 	}
 
 	[Fact]
