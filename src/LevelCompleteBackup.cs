@@ -21,6 +21,7 @@ public class LevelCompleteBackup : MonoBehaviour
         // LoadScore must run first so that "Score" holds this level's value before it is added to
         // the total.
         LoadScore();
+        UnLockLevel();
         // The total grows on every Start, so reloading this scene adds the score again.
         PlayerPrefs.SetInt(gameEnum.TotalScore, PlayerPrefs.GetInt(gameEnum.TotalScore) + PlayerPrefs.GetInt("Score"));
         ArrowAnim();

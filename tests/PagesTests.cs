@@ -147,6 +147,28 @@ public class PagesTests : EngineTest
 	}
 
 	[Fact]
+	public void OldLevelCompleteInTimedModeOpensTheNextTimedLevelOnlyForTheHighestOpen()
+	{
+		MenuPage.classicMode = false;
+		MenuPage.timerModeBool = true;
+		try
+		{
+			PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 3);
+			Ahead("Nothing");
+			foreach (int level in new[] { 3, 2 })
+			{
+				PlayerPrefs.SetInt("Level", level);
+				Build(() => Filled<LevelCompleteBackup>("LevelCompleteBackup"));
+				Engine.Step(Frame);
+			}
+			TMLVScript p = Build(() => Filled<TMLVScript>("TMLV"));
+			Engine.Step(Frame);
+			Assert.Equal(Enumerable.Range(1, 4), On(p, "btn", 1));
+		}
+		finally { MenuPage.classicMode = true; MenuPage.timerModeBool = false; }
+	}
+
+	[Fact]
 	public void TimedModePageOpensTheSavedNumberOfLevels()
 	{
 		PlayerPrefs.SetInt(gameEnum.TMLvlUnlocked, 5);
