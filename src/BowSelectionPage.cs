@@ -203,6 +203,7 @@ public class BowSelectionPage : MonoBehaviour {
 
 			// DeductCoins re-reads the saved total and deducts only if it still covers the cost.
 			CoinManager.DeductCoins (bowcost [currentbow - 1]);
+			updatecoinstext ();
 			SetBowUnlock (currentbow);
 			tmparr[currentbow-1]=0;
 		}

@@ -85,6 +85,7 @@ public class PagesTests : EngineTest
 		p.OnNextBowClick();
 		p.OnBuyClick();
 		Assert.Equal(500, CoinManager.GetTotalCoins());
+		Assert.Equal("500", p.totalcoins.text);
 		Assert.Equal("Purchase Success", p.statustext.text);
 		Assert.False(p.buybtn.activeSelf);
 		Assert.Equal(0, Bows()[1]);
