@@ -11,6 +11,7 @@ public class GarbageCollision : MonoBehaviour
 		if(coll.gameObject.name=="arr(Clone)")
 		{
 			Destroy(coll.gameObject.GetComponent<Rigidbody>());
+			Destroy(coll.gameObject.GetComponent<BoxCollider>());
 			coll.gameObject.transform.parent=gameObject.transform;
 		}
 	}

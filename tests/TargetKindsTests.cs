@@ -102,6 +102,7 @@ public class TargetKindsTests : EngineTest
 			Target<bottleBlastScript>("jar", -3, false);
 			Target<targetgarbage>("Garbage", 0);
 			Target<BackCollider>("Back", 3, false);
+			Target<GarbageCollision>("Bin", -6, false);
 			return 0;
 		});
 		Engine.Step(Frame);
@@ -115,6 +116,12 @@ public class TargetKindsTests : EngineTest
 		Assert.Null(stuck.GetComponent<Rigidbody>());
 		Engine.Run(2, Frame);
 		Assert.True(stuck == null);
+
+		GameObject held = Fire(new Vector3(-6, 3, 10));
+		Vector3 at = held.transform.position;
+		Engine.Run(0.1f, Frame);
+		Assert.Equal("Bin", held.transform.parent.name);
+		Assert.Equal(at, held.transform.position);
 
 		GameObject spent = Fire(new Vector3(3, 3, 10));
 		Assert.True(spent == null);
