@@ -32,6 +32,10 @@ public class LevelComplete : MonoBehaviour {
 	/// Base delay that every entrance animation below offsets from.
 	/// </summary>
 	float delaytime=0.1f;
+	/// <summary>
+	/// The level this page shows as completed, which Replay plays again.
+	/// </summary>
+	int completedLevel;
 	void Start()
     {
         // ShowPage has already moved level_to_play forward before the ad runs 0.75 s later, so the
@@ -58,6 +62,7 @@ public class LevelComplete : MonoBehaviour {
 
 	void ShowPage()
     {
+        completedLevel = GameManager.level_to_play;
         // Capped at 20, so finishing level 20 leaves level_to_play at 20, and Next replays it.
         if (GameManager.level_to_play < 20)
         {
@@ -172,9 +177,9 @@ public class LevelComplete : MonoBehaviour {
 
     void PlayLevelAgain()
     {
-        // Undoes the increment from ShowPage so the same level loads again. The unlock already
+        // Goes back from ShowPage's step, if any, so the same level loads again. The unlock already
         // done stays in place.
-        GameManager.level_to_play -= 1;
+        GameManager.level_to_play = completedLevel;
         Application.LoadLevel("InGame");
     }
 

@@ -168,6 +168,12 @@ public class LevelTests : EngineTest
 		Object.FindObjectOfType<LevelComplete>().OnReplayClick();
 		Engine.Run(1.5f, Frame);
 		Assert.Equal(2, GameController.currentLevel);
+		// Level 20's page does not step on, and Replay still plays level 20.
+		GameManager.level_to_play = 20;
+		Engine.LoadScene("Levelcomplete");
+		Object.FindObjectOfType<LevelComplete>().OnReplayClick();
+		Engine.Run(1.5f, Frame);
+		Assert.Equal(20, GameController.currentLevel);
 		Engine.LoadScene("Levelcomplete");
 		Object.FindObjectOfType<LevelComplete>().OnCloseClick();
 		Engine.Run(1.5f, Frame);
