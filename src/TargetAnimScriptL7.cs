@@ -56,7 +56,9 @@ public class TargetAnimScriptL7 : MonoBehaviour
 		// Runs for any trigger entry, including non-arrow colliders, before the TargetNo checks.
 		SetCameraOn ();
 		if (TargetNo == 1) {
-			if (coll.gameObject.name == "arr(Clone)" && gameObject.name != "Ball") {
+			// iscoll is set on the first hit, so a later arrow in the seconds before the target goes
+			// counts nothing.
+			if (coll.gameObject.name == "arr(Clone)" && gameObject.name != "Ball" && !iscoll) {
 				// Removing the Rigidbody and collider stops the arrow's physics, so it stays stuck
 				// and cannot trigger again.
 				Destroy(coll.gameObject.GetComponent<Rigidbody> ());
@@ -140,13 +142,13 @@ public class TargetAnimScriptL7 : MonoBehaviour
 			}
 		} 
 		else if (TargetNo == 3) {
-			if (coll.gameObject.name == "arr(Clone)" && gameObject.name != "Ball") {
+			if (coll.gameObject.name == "arr(Clone)" && gameObject.name != "Ball" && !iscoll) {
 				Destroy (coll.gameObject.GetComponent<Rigidbody> ());
 				Destroy (coll.gameObject.GetComponent<BoxCollider> ());
 				coll.transform.parent = transform;
 				Destroy (coll.gameObject, 2f);
 				// Both the arrow and the target go after 2 s. Until then the target's collider
-				// stays active.
+				// stays active, but iscoll keeps a second arrow from counting.
 				Destroy (gameObject, 2f);
 				GameController.Arrows.Remove (coll.gameObject);
 				GameManager.obj.DecrementTarget ();

@@ -95,6 +95,27 @@ public class TargetKindsTests : EngineTest
 	}
 
 	[Fact]
+	public void ARingOfTheFirstOrThirdKindCountsOnlyItsFirstArrow()
+	{
+		Build(() =>
+		{
+			foreach (int kind in new[] { 1, 3 })
+				Scenes.RingTarget(GameObject.Find("Level1").transform, new Vector3(kind * 2 - 4, 3, 10)).TargetNo = kind;
+			return 0;
+		});
+		Engine.Step(Frame);
+		// The third kind first: its arrow keeps its camera, which SetCameraOn looks for in the
+		// arrows that come after.
+		foreach (float x in new[] { 2f, -2f })
+		{
+			Fire(new Vector3(x, 3.1f, 10));
+			Fire(new Vector3(x, 3.2f, 10));
+		}
+		Assert.Equal(2, GameManager.obj.GetTargetsHit());
+		Assert.False(GameController.LEVELCOMPLETE);
+	}
+
+	[Fact]
 	public void PropsBreakOrHoldTheArrowThatMeetsThem()
 	{
 		Build(() =>
