@@ -21,6 +21,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
             }
             else if (GirlGameConfigs.currentRewardDetrails == GTARewardType.videoRewardCoinsDouble)
             {
+                CoinManager.AddCoins(GirlGameConfigs.mee.videoRewardCoinsToAdd*2);
                 AddCoinsCallBack((GirlGameConfigs.mee.videoRewardCoinsToAdd*2));
                 if (WatchVideoPop.Instance)
                     WatchVideoPop.Instance.CloseMe();

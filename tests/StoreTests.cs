@@ -114,6 +114,10 @@ public class StoreTests : EngineTest
 		page.Watchvideo();
 		Assert.Equal(400, CoinManager.GetTotalCoins());
 		Assert.Equal("400", page.totalcoins.text);
+
+		GirlGameConfigs.watchNextVideoFully = true;
+		GirlGameConfigs.mee.showAnyRewardedVideo(GTARewardType.videoRewardCoinsDouble);
+		Assert.Equal(1000, CoinManager.GetTotalCoins());
 	}
 
 	[Fact]
