@@ -142,6 +142,8 @@ public class TargetAimScript : MonoBehaviour
 		// along with it.
 		if(coll.gameObject.name=="arr(Clone)"){
 			
+			// The arrow that met the target is the one ResetTimeScale pushes and removes.
+			shootArrow=coll.gameObject;
 			camSlow.enabled = true;
 			camSlow.depth = 1;
 			StartCoroutine("ResetTimeScale");

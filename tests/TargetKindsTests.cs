@@ -116,6 +116,27 @@ public class TargetKindsTests : EngineTest
 	}
 
 	[Fact]
+	public void ABurstingTargetThatStopsTheArrowHidesItsSlowCameraAndGoesWithIt()
+	{
+		Camera slow = null;
+		TargetAimScript burst = Build(() =>
+		{
+			TargetAimScript t = Target<TargetAimScript>("Burst", 0, false);
+			t.camSlow = slow = Make<Camera>("SlowCam");
+			for (int i = 1; i < 25; i++) Make<Rigidbody>("split" + i, t.transform).isKinematic = true;
+			return t;
+		});
+		Engine.Step(Frame);
+		GameObject arrow = Fire(new Vector3(0, 3, 10));
+		Assert.True(slow.enabled);
+		Assert.Equal("Burst", arrow.transform.parent.name);
+		Engine.Run(5, Frame);
+		Assert.False(slow.enabled);
+		Assert.True(burst == null && arrow == null);
+		Assert.DoesNotContain("[Exception]", Log);
+	}
+
+	[Fact]
 	public void PropsBreakOrHoldTheArrowThatMeetsThem()
 	{
 		Build(() =>
