@@ -59,9 +59,10 @@ public class TargetTriggerL6 : MonoBehaviour
 	{
 		if (coll.gameObject.name == "arr(Clone)") {
 
-			// Destroy takes effect at the end of the frame, so the rest of this handler still
-			// runs.
-			Destroy (gameObject);
+			// Hidden now and destroyed after the camera swaps below, which a destroyed object would
+			// never run; the rest of this handler still runs.
+			gameObject.SetActive (false);
+			Destroy (gameObject, 6f);
 
 
 			Destroy (coll.gameObject);

@@ -36,12 +36,13 @@ public class TargetKindsTests : EngineTest
 	public void EachCountedKindAddsItsHitAndTheLastCompletesTheLevel()
 	{
 		GameObject effect = Make("Break");
+		TargetTriggerL6 swing = null;
 		Build(() =>
 		{
 			GameObject.Find("GameManager").GetComponent<GameManager>().levelTargets[0] = 4;
 			Target<BallAnimScriptL6>("Ball6", -3).bottleBreakEffect = effect;
 			Target<TargetAimScriptMe>("Apple", -1);
-			TargetTriggerL6 swing = Target<TargetTriggerL6>("Swing", 1);
+			swing = Target<TargetTriggerL6>("Swing", 1);
 			swing.cam1 = Make("Cam1");
 			swing.cam2 = Make("Cam2");
 			swing.targetBreakEffect = effect;
@@ -59,6 +60,9 @@ public class TargetKindsTests : EngineTest
 		Assert.NotNull(GameObject.Find("arrMe(Clone)"));
 		Assert.False(GameObject.Find("Ball6").GetComponent<Renderer>().enabled);
 		Assert.Null(GameObject.Find("Swing"));
+		Assert.True(swing.cam2.activeSelf && !swing.cam1.activeSelf);
+		Engine.Run(1, Frame);
+		Assert.True(swing.cam1.activeSelf && !swing.cam2.activeSelf);
 
 		Fire(new Vector3(3, 3, 10));
 		Assert.Equal(4, PlayerPrefs.GetInt("AppleShooted"));

@@ -88,7 +88,8 @@ namespace UnityEngine
 				if (Runs(b) && b.started) Call(b, "Update");
 			foreach (MonoBehaviour b in Scripts())
 			{
-				if (!b.gameObject.activeInHierarchy) continue;
+				// Invokes go on while the object is inactive, as the engine's do; coroutines wait.
+				if (b.gameObject.prefab) continue;
 				foreach (MonoBehaviour.Timer t in b.timers.ToArray())
 				{
 					if (Time.now + 1e-6 < t.due || !Object.Alive(b) || !b.timers.Contains(t)) continue;
