@@ -105,8 +105,8 @@ public class TargetAnimScriptS : MonoBehaviour
 				GameObject.Destroy (coll.gameObject,1);
 
 
-				// Fires after one second, using the index chosen by the most recent pop-up; if
-				// another pop-up runs first, a different entry is removed.
+				// Fires after one second and takes out of the list the entry that destroyArrow
+				// destroys, whatever pop-ups or removals came in between.
 				Invoke("RemoveTargetFromList",1);
 				StartCoroutine(destroyArrow (coll.gameObject, 1f));
 			}
@@ -130,7 +130,7 @@ public class TargetAnimScriptS : MonoBehaviour
 
 	void RemoveTargetFromList(){
 		Debug.LogError("hit to the target name::"+gameObject.name);
-		TargetRandomAnim.mee.myTargets.RemoveAt(TargetRandomAnim.mee.selectedRandomNumber);
+		TargetRandomAnim.mee.myTargets.Remove(transform.parent.gameObject.name.Contains("Level") ? gameObject : transform.parent.gameObject);
 	}
 
 

@@ -229,6 +229,39 @@ public class PagesTests : EngineTest
 	}
 
 	[Fact]
+	public void PopUpTargetsEachLeaveTheListWhenHit()
+	{
+		GameManager.level_to_play = 7;
+		Engine.RegisterPrefab("arr", Scenes.Arrow);
+		TargetRandomAnim row = Build(() =>
+		{
+			soundcontroller sc = Make<soundcontroller>("soundclipps");
+			sc.soundObjs = new[] { new AudioClip() };
+			sc.gameObject.AddComponent<AudioSource>();
+			GameManager gm = Make<GameManager>("GameManager");
+			gm.levels = new GameObject[0];
+			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9, 9 };
+			TargetRandomAnim r = Make<TargetRandomAnim>("Level7");
+			for (int i = 0; i < 3; i++)
+			{
+				GameObject t = Make("Target" + i, r.transform);
+				t.transform.position = new Vector3(i * 3, 0, 10);
+				t.AddComponent<BoxCollider>().isTrigger = true;
+				t.AddComponent<TargetAnimScriptS>();
+				r.myTargets.Add(t);
+			}
+			return r;
+		});
+		Engine.Step(Frame);
+		// The first and the last are hit in the same second, before either leaves the list.
+		foreach (int x in new[] { 0, 6 })
+			Object.Instantiate(Resources.Load("arr"), new Vector3(x, 0, 9), Quaternion.identity);
+		Engine.Run(1.5f, Frame);
+		Assert.Equal(new[] { "Target1" }, row.myTargets.Select(t => t.name));
+		Assert.DoesNotContain("Exception", Log);
+	}
+
+	[Fact]
 	public void BackupMenuButtonsSetTheModeAndOpenTheirScenes()
 	{
 		PlayerPrefs.SetInt(gameEnum.TotalScore, 7);
