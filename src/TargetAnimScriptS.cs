@@ -83,7 +83,7 @@ public class TargetAnimScriptS : MonoBehaviour
 				// Pulls the camera 2 units right, 0.25 up and 5 back from where it is, over 2
 				// seconds, to frame the hit.
 				iTween.MoveTo (arrowAnim.mee.arrowCam, iTween.Hash ("position", new Vector3 (arrowAnim.mee.arrowCam.transform.localPosition.x + 2, arrowAnim.mee.arrowCam.transform.localPosition.y + 0.25f, arrowAnim.mee.arrowCam.transform.localPosition.z - 5), "time", 2f, "delay", 0.1f, "islocal", true));
-				iTween.RotateTo (arrowAnim.mee.arrowCam, iTween.Hash ("x", arrowAnim.mee.arrowCam.transform.localRotation.x + 20, "time", 2f, "delay", 0.1f, "islocal", true));
+				iTween.RotateTo (arrowAnim.mee.arrowCam, iTween.Hash ("x", arrowAnim.mee.arrowCam.transform.localEulerAngles.x + 20, "time", 2f, "delay", 0.1f, "islocal", true));
 
 				GameObject.Destroy (coll.gameObject, 1);
 			}
@@ -100,7 +100,7 @@ public class TargetAnimScriptS : MonoBehaviour
 				arrowAnim.mee.removeArrowCamFromParent2 ();
 	
 				iTween.MoveTo (arrowAnim.mee.arrowCam, iTween.Hash ("position", new Vector3 (arrowAnim.mee.arrowCam.transform.localPosition.x + 2, arrowAnim.mee.arrowCam.transform.localPosition.y + 0.25f, arrowAnim.mee.arrowCam.transform.localPosition.z - 5), "time", 2f, "delay", 0.1f, "islocal", true));
-				iTween.RotateTo (arrowAnim.mee.arrowCam, iTween.Hash ("x", arrowAnim.mee.arrowCam.transform.localRotation.x + 20, "time", 2f, "delay", 0.1f, "islocal", true));
+				iTween.RotateTo (arrowAnim.mee.arrowCam, iTween.Hash ("x", arrowAnim.mee.arrowCam.transform.localEulerAngles.x + 20, "time", 2f, "delay", 0.1f, "islocal", true));
 		
 				GameObject.Destroy (coll.gameObject,1);
 
