@@ -9,19 +9,18 @@ public class rotateComponent : MonoBehaviour
 	public float speed;
 	
 	/// <summary>
-	/// The scaling happens once, from the first frame's deltaTime, so the rotation per frame stays
-	/// fixed and does not follow the frame rate later.
+	/// The speed scales the rates once; each frame then turns them by its own deltaTime.
 	/// </summary>
 	void Start ()
 	{
-		xx*=speed*Time.deltaTime;
-		yy*=speed*Time.deltaTime;
-		zz*=speed*Time.deltaTime;
+		xx*=speed;
+		yy*=speed;
+		zz*=speed;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		transform.Rotate(xx,yy,zz);
+		transform.Rotate(xx*Time.deltaTime,yy*Time.deltaTime,zz*Time.deltaTime);
 	}
 }

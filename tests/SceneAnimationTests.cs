@@ -165,6 +165,7 @@ public class SceneAnimationTests : EngineTest
 			clamp.transform.position = V(0, 3, 0);
 			Engine.Step(Frame);
 			Assert.Equal(3, clamp.transform.position.y);
+			Near(V(0, 0, 2), r[5].transform.eulerAngles);
 			Time.timeScale = 1;
 			Engine.Run(1.5f);
 			Assert.Equal(-0.46, bob.transform.position.y, 0.03);
