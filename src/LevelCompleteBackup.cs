@@ -106,7 +106,8 @@ public class LevelCompleteBackup : MonoBehaviour
             {
                 Debug.Log("replayBtn clicked:::" + Application.loadedLevel);
                 
-                Application.LoadLevel("InGame");
+                // Replays in the mode that was played, as Next goes on in it.
+                Application.LoadLevel(MenuPage.classicMode ? "classicmode" : "InGame");
             }
             // Only logs the click.
             if (hit.collider.name == "MgBtn")

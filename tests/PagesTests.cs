@@ -145,6 +145,11 @@ public class PagesTests : EngineTest
 		Engine.Run(1.1f);
 		Assert.Equal("ClassicMode", Application.loadedLevelName);
 		Assert.NotNull(GameObject.Find("Classic"));
+		Engine.RegisterScene("InGame", () => Make("Game"));
+		Press<LevelCompleteBackup>("ReplayBtn");
+		Engine.Step(Frame);
+		Assert.Equal("ClassicMode", Application.loadedLevelName);
+		Assert.Null(GameObject.Find("Game"));
 	}
 
 	[Fact]
