@@ -14,11 +14,11 @@ public class TestTimer : MonoBehaviour {
 
 	void Start () {
 
+        // The copy that a reloaded scene brings goes, so one kept object counts once a second.
+        if (instance != null && instance != this) { Destroy(gameObject); return; }
         instance = this;
 
-        // Keeps this object across scene loads so the count does not stop. Each new instance that
-        // starts takes over the static reference and adds another one-per-second call on the same
-        // counter.
+        // Keeps this object across scene loads so the count does not stop.
         DontDestroyOnLoad(this.gameObject);
 
         InvokeRepeating ("Timer", 1f, 1f);

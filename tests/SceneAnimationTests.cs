@@ -285,6 +285,10 @@ public class SceneAnimationTests : EngineTest
 			Assert.False(gone || menu);
 			Engine.Run(2.01f);
 			Assert.Equal(2, TestTimer.time1);
+			Engine.RegisterScene("Timed", () => Make<TestTimer>("Timer"));
+			Engine.LoadScene("Timed");
+			Engine.Run(2);
+			Assert.Equal(4, TestTimer.time1);
 			Clean();
 		}
 		finally { TestTimer.time1 = 60; }
