@@ -131,8 +131,9 @@ public class ScriptJobsTests : EngineTest
 		Assert.True(report.AllTestsPassed());
 		report.TestStarted();
 		Assert.False(report.AllTestsPassed());
-		report.TestComplete("d", UUnitFinishState.FAILED, 1, "broke", null);
+		report.TestComplete("d", UUnitFinishState.FAILED, 1, "broke", "at d()");
 		Assert.False(report.AllTestsPassed());
+		Assert.Equal("at d()", report.InternalReport.testResults[3].stacktrace);
 	}
 
 	[Fact]

@@ -27,6 +27,7 @@ namespace PlayFab.UUnit
             var testCase = new TestCaseReport
             {
                 message = message,
+                stacktrace = stacktrace,
                 classname = InternalReport.name,
                 failureText = finishState.ToString(),
                 finishState = finishState,
