@@ -408,9 +408,10 @@ public class GameController : MonoBehaviour
 		if (totalArrows <= 0) 
 		{
 			arrowcount.text=totalArrows.ToString();
-			// While no arrows are left, this runs every frame, so the popup is scheduled over and
-			// over until Paused stops Update.
-			Invoke ("DelayPopup",2.0f);
+			// While no arrows are left, this runs every frame; one popup at a time is scheduled
+			// until Paused stops Update.
+			if (!IsInvoking ("DelayPopup"))
+				Invoke ("DelayPopup",2.0f);
 		}
 	}
 	

@@ -183,6 +183,7 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => timers.Add(new Timer { method = methodName, due = Time.now + time, repeat = repeatRate });
 		public void CancelInvoke() => timers.Clear();
 		public void CancelInvoke(string methodName) => timers.RemoveAll(t => t.method == methodName);
+		public bool IsInvoking(string methodName) => timers.Exists(t => t.method == methodName);
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
