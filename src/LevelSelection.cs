@@ -84,6 +84,8 @@ public class LevelSelection : MonoBehaviour
 
 	IEnumerator LeftAnim ()
 	{
+		// The other page's reveal, if still running, stops so its icons do not join this page.
+		StopCoroutine ("RightAnim");
 		dummyno = 1;
 		for (int i=0; i<20; i++) {
 			icons [i].SetActive (false);
@@ -98,6 +100,7 @@ public class LevelSelection : MonoBehaviour
 
 	IEnumerator RightAnim ()
 	{
+		StopCoroutine ("LeftAnim");
 		dummyno = 2;
 		for (int i=0; i<20; i++) {
 			icons [i].SetActive (false);

@@ -160,6 +160,7 @@ namespace UnityEngine
 		internal double wakeAt;
 		internal int wakeFrame;
 		internal bool done;
+		internal string name;
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -200,8 +201,13 @@ namespace UnityEngine
 			MethodInfo m = Engine.Method(GetType(), methodName, 0);
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			object result = Engine.Call(this, m, null);
-			return result is IEnumerator e ? StartCoroutine(e) : null;
+			if (!(result is IEnumerator e)) return null;
+			Coroutine c = StartCoroutine(e);
+			c.name = methodName;
+			return c;
 		}
+
+		public void StopCoroutine(string methodName) => routines.ForEach(c => c.done |= c.name == methodName);
 
 		public void StopAllCoroutines() => routines.Clear();
 	}
