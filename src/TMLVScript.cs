@@ -613,7 +613,7 @@ public class TMLVScript : MonoBehaviour
 		// Dragging sets the offset to 0.02 of the finger movement each frame. After release the
 		// offset is multiplied by 0.95 each frame so the list slows and stops; for example 1.0
 		// becomes about 0.36 after twenty frames.
-		if(ydiff < -0.5f && ydiff>0.5f)
+		if(ydiff < -0.5f || ydiff>0.5f)
 		{
 			isMoving = true;
 		}
