@@ -22,6 +22,6 @@ public class CharAnimScript : MonoBehaviour {
 
 	void ActivateThread(){
 		thread.gameObject.SetActive (true);
-		iTween.FadeTo(arrow,iTween.Hash("alpha",1,"time",0.5f));
+		iTween.FadeTo(thread,iTween.Hash("alpha",1,"time",0.5f));
 	}
 }
