@@ -32,15 +32,14 @@ public class TargetRandomAnim : MonoBehaviour {
 	public void TargetGetUp(){
 
 		// Max is exclusive, so the result is a valid index; with an empty list it is 0 and the
-		// next index lookup throws.
+		// check below skips the pop-up.
 		randomNumber = Random.Range (0, myTargets.Count);
 		selectedRandomNumber = randomNumber;
 		Debug.LogError("TargetGetup random number:::"+selectedRandomNumber);
 	
 		
-		Debug.Log("Random number"+myTargets[randomNumber].gameObject.name);
-
 		if (randomNumber < myTargets.Count) {
+			Debug.Log("Random number"+myTargets[randomNumber].gameObject.name);
 			iTween.RotateTo (myTargets [randomNumber], iTween.Hash ("x", 0, "delay", 0.3, "easetype", iTween.EaseType.spring));
 			Invoke("FallDown",5);
 		}
