@@ -194,6 +194,17 @@ public class PagesTests : EngineTest
 
 	static int[] Live(TargetAnimL6 r) => Enumerable.Range(1, 6).Where(i => Field(r, "target" + i).GetComponent<BoxCollider>().enabled).ToArray();
 
+	// The sound and game-manager objects a level's target scripts look up, nine targets a level.
+	static void LevelObjects()
+	{
+		soundcontroller sc = Make<soundcontroller>("soundclipps");
+		sc.soundObjs = new[] { new AudioClip() };
+		sc.gameObject.AddComponent<AudioSource>();
+		GameManager gm = Make<GameManager>("GameManager");
+		gm.levels = new GameObject[0];
+		gm.levelTargets = Enumerable.Repeat(9, 7).ToArray();
+	}
+
 	[Fact]
 	public void SixTargetRowFlipsTheHitTargetDownAndRaisesTheNext()
 	{
@@ -202,12 +213,7 @@ public class PagesTests : EngineTest
 		Engine.RegisterPrefab("arr", Scenes.Arrow);
 		TargetAnimL6 row = Build(() =>
 		{
-			soundcontroller sc = Make<soundcontroller>("soundclipps");
-			sc.soundObjs = new[] { new AudioClip() };
-			sc.gameObject.AddComponent<AudioSource>();
-			GameManager gm = Make<GameManager>("GameManager");
-			gm.levels = new GameObject[0];
-			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9 };
+			LevelObjects();
 			TargetAnimL6 r = Filled<TargetAnimL6>("Level6");
 			for (int i = 1; i <= 6; i++) Field(r, "target" + i).AddComponent<BoxCollider>().isTrigger = true;
 			for (int i = 2; i <= 6; i++) Field(r, "target" + i).transform.eulerAngles = new Vector3(90, 0, 0);
@@ -240,12 +246,7 @@ public class PagesTests : EngineTest
 		Engine.RegisterPrefab("arr", Scenes.Arrow);
 		TargetRandomAnim row = Build(() =>
 		{
-			soundcontroller sc = Make<soundcontroller>("soundclipps");
-			sc.soundObjs = new[] { new AudioClip() };
-			sc.gameObject.AddComponent<AudioSource>();
-			GameManager gm = Make<GameManager>("GameManager");
-			gm.levels = new GameObject[0];
-			gm.levelTargets = new[] { 9, 9, 9, 9, 9, 9, 9 };
+			LevelObjects();
 			TargetRandomAnim r = Make<TargetRandomAnim>("Level7");
 			for (int i = 0; i < 3; i++)
 			{
