@@ -81,15 +81,14 @@ public class BallAnimScriptL6 : MonoBehaviour
             GameObject blast = Instantiate(bottleBreakEffect, transform.position, transform.rotation);
             Destroy(blast, 3f);
 
-            Vector3 objA_position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 1.5f);
+            Vector3 targetCenter = new Vector3(transform.position.x, transform.position.y, transform.position.z - 1.5f);
 
             // The arrow is set 1.5 in front of the target. At equal z, dist_from_center is the xy
             // offset, for example (0.3, 0.4) gives 0.5.
             coll.gameObject.transform.position = new Vector3(coll.gameObject.transform.position.x, coll.gameObject.transform.position.y, transform.position.z - 1.5f);
 
 
-            Vector3 from_A_to_this = objA_position - coll.gameObject.transform.position;
-            dist_from_center = from_A_to_this.magnitude;
+            dist_from_center = (targetCenter - coll.gameObject.transform.position).magnitude;
             iscoll = true;
 
             // A missing key reads 0, so the first hit stores 1.
@@ -123,8 +122,7 @@ public class BallAnimScriptL6 : MonoBehaviour
             if (!iscoll)
                 if (this.gameObject.name != "Goal_steady")
                 {
-                    Vector3 from_A_to_other = this.transform.position - GameController.shootArrow.transform.position;
-                    distance = from_A_to_other.magnitude;
+                    distance = (this.transform.position - GameController.shootArrow.transform.position).magnitude;
                 }
         }
     }

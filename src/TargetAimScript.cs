@@ -43,8 +43,7 @@ public class TargetAimScript : MonoBehaviour
 		camSlow.enabled = false;
 		scoreobj=GameObject.Find("ScoreClip");
 		
-		Transform scoretext=scoreobj.transform.FindChild("Score");
-		textDisplay=scoretext.gameObject.GetComponent<TextMesh>();
+		textDisplay=scoreobj.transform.FindChild("Score").gameObject.GetComponent<TextMesh>();
 		
 		sc = GameObject.Find("soundclipps").GetComponent<soundcontroller>();
 		
@@ -101,7 +100,7 @@ public class TargetAimScript : MonoBehaviour
 				transform.FindChild ("split" + i).GetComponent<Rigidbody> ().AddExplosionForce (200f, transform.position, 10f, 2f);
 			}
 			
-			GameObject aa = Instantiate(Resources.Load("AppleEffect"),coll.transform.position,coll.transform.rotation) as GameObject;
+			GameObject appleEffect = Instantiate(Resources.Load("AppleEffect"),coll.transform.position,coll.transform.rotation) as GameObject;
 			blastready=true;
 			GameController.Arrows.Remove(coll.gameObject);
 			// Both points sit at the same z, so only the x,y offset counts toward
@@ -109,9 +108,8 @@ public class TargetAimScript : MonoBehaviour
 			Vector3 center=new Vector3(transform.position.x,transform.position.y,transform.position.z-1.5f);
 			coll.gameObject.transform.position=new Vector3(coll.gameObject.transform.position.x,coll.gameObject.transform.position.y,transform.position.z-1.5f);
 			
-			Vector3 diffCol=center-coll.gameObject.transform.position;
 			
-			dist_from_center=diffCol.magnitude;
+			dist_from_center=(center-coll.gameObject.transform.position).magnitude;
 			
 			textDisplay.text="Testing..";
 			
@@ -160,9 +158,8 @@ public class TargetAimScript : MonoBehaviour
 			Vector3 center=new Vector3(transform.position.x,transform.position.y,transform.position.z-1.5f);
 			coll.gameObject.transform.position=new Vector3(coll.gameObject.transform.position.x,coll.gameObject.transform.position.y,transform.position.z-1.5f);
 			
-			Vector3 diffCol=center-coll.gameObject.transform.position;
 			
-			dist_from_center=diffCol.magnitude;
+			dist_from_center=(center-coll.gameObject.transform.position).magnitude;
 			
 			textDisplay.text="Testing.";
 			
@@ -212,8 +209,7 @@ public class TargetAimScript : MonoBehaviour
 			if(!iscoll)
 				if(gameObject.name!="Goal_steady")
 				{
-					Vector3 disTemp=transform.position-GameController.shootArrow.transform.position;
-					distance=disTemp.magnitude;
+					distance=(transform.position-GameController.shootArrow.transform.position).magnitude;
 					if(distance<15)
 						{
 							

@@ -76,8 +76,8 @@ public class TargetAimScriptMe : MonoBehaviour
 				}
 			}
 			
-			GameObject aa = Instantiate(Resources.Load("AppleEffect"),coll.transform.position,coll.transform.rotation) as GameObject;
-			GameObject bb = Instantiate(Resources.Load("AppleEffectPr"),coll.transform.position,coll.transform.rotation) as GameObject;
+			GameObject appleEffect = Instantiate(Resources.Load("AppleEffect"),coll.transform.position,coll.transform.rotation) as GameObject;
+			GameObject appleEffectPr = Instantiate(Resources.Load("AppleEffectPr"),coll.transform.position,coll.transform.rotation) as GameObject;
 			
 			blastready=true;
 			GameController.Arrows.Remove(coll.gameObject);
@@ -88,9 +88,8 @@ public class TargetAimScriptMe : MonoBehaviour
 			Vector3 center=new Vector3(transform.position.x,transform.position.y,transform.position.z-1.5f);
 			coll.gameObject.transform.position=new Vector3(coll.gameObject.transform.position.x,coll.gameObject.transform.position.y,transform.position.z-1.5f);
 			
-			Vector3 diffCol=center-coll.gameObject.transform.position;
 			
-			dist_from_center=diffCol.magnitude;
+			dist_from_center=(center-coll.gameObject.transform.position).magnitude;
 
 			if(GameController.currentLevel==2)
 			{
@@ -139,8 +138,7 @@ public class TargetAimScriptMe : MonoBehaviour
 			if(!iscoll)
 				if(gameObject.name!="Goal_steady")
 				{
-					Vector3 disTemp=transform.position-GameController.shootArrow.transform.position;
-					distance=disTemp.magnitude;
+					distance=(transform.position-GameController.shootArrow.transform.position).magnitude;
 					if(distance<15)
 						{
 							

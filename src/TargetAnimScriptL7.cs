@@ -90,32 +90,32 @@ public class TargetAnimScriptL7 : MonoBehaviour
 				if (Physics.Raycast (coll.transform.position, coll.transform.forward, out hitt)) {
 					outer = hitt.point;
 				}
-				Vector3 temp = transform.position - transform.right * 4f;
-				if (Physics.Raycast (temp, transform.right, out hitt)) {
+				Vector3 rayOrigin = transform.position - transform.right * 4f;
+				if (Physics.Raycast (rayOrigin, transform.right, out hitt)) {
 					center = hitt.point;
 				}
 				float distFromCenter = Vector3.Distance (outer, center);
 				print ("Dist from center::" + distFromCenter);
-				int temp3 = 0;
+				int ringCoins = 0;
 				// Rings: ≤0.15 gives 50, ≤0.4 gives 40, ≤0.5 gives 30, ≤1.5 gives 20, beyond that
 				// 10. Boundary values go to the inner ring because the checks run in order, so 0.4
 				// exactly scores 40.
 				if (distFromCenter <= 0.15f) {
-					temp3 = 50;
+					ringCoins = 50;
 				} else if (distFromCenter >= 0.15f && distFromCenter <= 0.4f) {
-					temp3 = 40;
+					ringCoins = 40;
 				} else if (distFromCenter >= 0.4f && distFromCenter <= 0.5f) {
-					temp3 = 30;
+					ringCoins = 30;
 				}
 				else if (distFromCenter > 0.5f && distFromCenter <= 1.5f) {
-					temp3 = 20;
+					ringCoins = 20;
 				}
 				else if (distFromCenter > 1.5f) {
-					temp3 = 10;
+					ringCoins = 10;
 				}
-				gainedcoins.text = "+" + temp3.ToString ();
-				GameManager.levelcoins += temp3;
-				CoinManager.AddCoins (temp3);
+				gainedcoins.text = "+" + ringCoins.ToString ();
+				GameManager.levelcoins += ringCoins;
+				CoinManager.AddCoins (ringCoins);
 				// The label waits 1 s, then rises 4 units over 2 s while fading out over 1.5 s.
 				iTween.MoveTo (gainedcoins.gameObject, iTween.Hash ("y", gainedcoins.transform.position.y + 4f, "time", 2, "delay", 1f));
 				iTween.FadeTo (gainedcoins.gameObject, iTween.Hash ("alpha", 0, "delay", 1f, "time", 1.5f));
@@ -160,33 +160,33 @@ public class TargetAnimScriptL7 : MonoBehaviour
 				if (Physics.Raycast (coll.transform.position, coll.transform.forward, out hitt)) {
 					outer = hitt.point;
 				}
-				Vector3 temp = transform.position - transform.right * 4f;
-				if (Physics.Raycast (temp, transform.right, out hitt)) {
+				Vector3 rayOrigin = transform.position - transform.right * 4f;
+				if (Physics.Raycast (rayOrigin, transform.right, out hitt)) {
 					center = hitt.point;
 				}
 				float distFromCenter = Vector3.Distance (outer, center);
 				print ("Dist from center::" + distFromCenter);
-				int temp3 = 0;
+				int ringCoins = 0;
 				if (distFromCenter <= 0.15f) {
-					temp3 = 50;
+					ringCoins = 50;
 				} else if (distFromCenter >= 0.15f && distFromCenter <= 0.4f) {
-					temp3 = 40;
+					ringCoins = 40;
 				} else if (distFromCenter >= 0.4f && distFromCenter <= 0.5f) {
-					temp3 = 30;
+					ringCoins = 30;
 				}
 				else if (distFromCenter > 0.5f && distFromCenter <= 1.5f) {
-					temp3 = 20;
+					ringCoins = 20;
 				}
 				else if (distFromCenter > 1.5f) {
-					temp3 = 10;
+					ringCoins = 10;
 				}
 				// Every distance maps to at least 10, so this guard only matters if the ring table
 				// changes.
-				if(temp3 > 0){
-					gainedcoins.text = "+" + temp3.ToString ();
+				if(ringCoins > 0){
+					gainedcoins.text = "+" + ringCoins.ToString ();
 				}
-				GameManager.levelcoins += temp3;
-				CoinManager.AddCoins (temp3);
+				GameManager.levelcoins += ringCoins;
+				CoinManager.AddCoins (ringCoins);
 				iTween.MoveTo (gainedcoins.gameObject, iTween.Hash ("y", gainedcoins.transform.position.y + 4f, "time", 2, "delay", 1f));
 				iTween.FadeTo (gainedcoins.gameObject, iTween.Hash ("alpha", 0, "delay", 1f, "time", 1.5f));
 			}
@@ -273,9 +273,9 @@ public class TargetAnimScriptL7 : MonoBehaviour
 				Destroy (GetComponent<BoxCollider> ());
 				GameManager.levelcoins += 50;
 				CoinManager.AddCoins (50);
-				GameObject tt = (GameObject)Instantiate (GameManager.obj.eff1);
-				tt.transform.position = transform.position;
-				Destroy (tt, 2f);
+				GameObject hitEffect = Instantiate (GameManager.obj.eff1);
+				hitEffect.transform.position = transform.position;
+				Destroy (hitEffect, 2f);
 				GameController.Arrows.Remove (coll.gameObject);
 				print ("Decrementing::" + gameObject.name);
 				GameManager.obj.DecrementTarget ();
@@ -294,9 +294,9 @@ public class TargetAnimScriptL7 : MonoBehaviour
 				Destroy (GetComponent<BoxCollider> ());
 				GameManager.levelcoins += 50;
 				CoinManager.AddCoins (50);
-				GameObject tt = (GameObject)Instantiate (GameManager.obj.eff2);
-				tt.transform.position = transform.position;
-				Destroy (tt, 2f);
+				GameObject hitEffect = Instantiate (GameManager.obj.eff2);
+				hitEffect.transform.position = transform.position;
+				Destroy (hitEffect, 2f);
 				GameController.Arrows.Remove (coll.gameObject);
 				print ("Decrementing::" + gameObject.name);
 				GameManager.obj.DecrementTarget ();

@@ -170,8 +170,7 @@ public class TargetAnimScriptS : MonoBehaviour
 		}
 
 		if (GameController.shootArrow != null && iscoll == false && gameObject.name != "Goal_steady") {
-			Vector3 distan = (transform.position - GameController.shootArrow.transform.position);
-			distance = distan.magnitude;
+			distance = (transform.position - GameController.shootArrow.transform.position).magnitude;
 
 			if (distance < 15) {
 

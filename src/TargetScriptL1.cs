@@ -76,7 +76,7 @@ public class TargetScriptL1 : MonoBehaviour
 			
 			GameController.Arrows.Remove (coll.gameObject);
 			
-			GameObject effectPop = Instantiate (bottleBreakEffect, transform.position, transform.rotation) as GameObject;
+			GameObject effectPop = Instantiate (bottleBreakEffect, transform.position, transform.rotation);
 			// The effect cleans itself up after 3 seconds, independent of the target.
 			Destroy (effectPop, 3);
 			PlayerPrefs.SetInt("AppleHit",PlayerPrefs.GetInt("AppleHit")+1);
@@ -86,10 +86,9 @@ public class TargetScriptL1 : MonoBehaviour
 			// Moves the arrow onto the plane 1.5 units in front of the target, so only x/y offsets
 			// count toward the distance.
 			coll.gameObject.transform.position = new Vector3 (coll.gameObject.transform.position.x, coll.gameObject.transform.position.y, transform.position.z - 1.5f);
-			Vector3 arrowthere = targetcenter - coll.gameObject.transform.position;
 			
 			// Only x/y offset remains; an arrow 1 unit left and 1 up gives about 1.41.
-			dist_from_center = arrowthere.magnitude;
+			dist_from_center = (targetcenter - coll.gameObject.transform.position).magnitude;
 			
 			if (GameController.currentLevel == 2) {
 			}
@@ -152,8 +151,7 @@ public class TargetScriptL1 : MonoBehaviour
 		}
 		
 		if (GameController.shootArrow != null && iscoll == false && gameObject.name != "Goal_steady") {
-			Vector3 distan = (transform.position - GameController.shootArrow.transform.position);
-			distance = distan.magnitude;
+			distance = (transform.position - GameController.shootArrow.transform.position).magnitude;
 			
 			if (distance < 15) {
 			}

@@ -80,7 +80,7 @@ public class TargetTriggerL6 : MonoBehaviour
 			shootArrow.transform.position = coll.transform.position;
 			shootArrow.transform.rotation = coll.transform.rotation;
 
-			GameObject effectPop = Instantiate (targetBreakEffect, transform.position, transform.rotation) as GameObject;
+			GameObject effectPop = Instantiate (targetBreakEffect, transform.position, transform.rotation);
 			Destroy (effectPop, 3);
 			
 			blastready = true;
@@ -93,9 +93,8 @@ public class TargetTriggerL6 : MonoBehaviour
 			Vector3 targetcenter = new Vector3 (transform.position.x, transform.position.y, transform.position.z - 1.5f);
 
 			coll.gameObject.transform.position = new Vector3 (coll.gameObject.transform.position.x, coll.gameObject.transform.position.y, transform.position.z - 1.5f);
-			Vector3 arrowthere = targetcenter - coll.gameObject.transform.position;
 			
-			dist_from_center = arrowthere.magnitude;
+			dist_from_center = (targetcenter - coll.gameObject.transform.position).magnitude;
 
 			iscoll = true;
 			
@@ -159,8 +158,7 @@ public class TargetTriggerL6 : MonoBehaviour
 		}
 		
 		if (GameController.shootArrow != null && iscoll == false && gameObject.name != "Goal_steady") {
-			Vector3 distan = (transform.position - GameController.shootArrow.transform.position);
-			distance = distan.magnitude;
+			distance = (transform.position - GameController.shootArrow.transform.position).magnitude;
 			
 			if (distance < 15) {
 			}

@@ -33,12 +33,12 @@ public class bottleBlastScript : MonoBehaviour {
 		// prefab named "arr" that were never renamed.
 		if(coll.gameObject.name =="arr(Clone)")
 		{
-			GameObject bbc;
-			bbc = Instantiate( Resources.Load("bottleBlast_brown")) as GameObject;
-			Destroy(bbc,3);
+			GameObject blastEffect;
+			blastEffect = Instantiate( Resources.Load("bottleBlast_brown")) as GameObject;
+			Destroy(blastEffect,3);
 			// Destroy with a 3 s delay only schedules removal, so the effect can still be
 			// positioned afterwards.
-			bbc.transform.position = transform.gameObject.transform.position;
+			blastEffect.transform.position = transform.gameObject.transform.position;
 			Destroy(coll.gameObject);
 			GameController.Arrows.Remove(coll.gameObject);
 			// Destruction is deferred to the end of the frame, so transform.position below still
@@ -57,10 +57,10 @@ public class bottleBlastScript : MonoBehaviour {
 			if(coll.gameObject.name =="arr(Clone)")
 			{
 			sc.playArrowHitSound();
-			GameObject bbs;
-			bbs = Instantiate( Resources.Load("bottleBlast_brown")) as GameObject;
-			Destroy(bbs,3);
-			bbs.transform.position = transform.gameObject.transform.position;
+			GameObject blastEffect;
+			blastEffect = Instantiate( Resources.Load("bottleBlast_brown")) as GameObject;
+			Destroy(blastEffect,3);
+			blastEffect.transform.position = transform.gameObject.transform.position;
 			Destroy(coll.gameObject);
 			GameController.Arrows.Remove(coll.gameObject);
 			Destroy(transform.gameObject);
