@@ -23,15 +23,15 @@ public class BowSwitcher : MonoBehaviour
 		switchTo(currentBow);
 	}
 
-	public void switchTo(int bno)
+	public void switchTo(int bowNumber)
 	{
 		for (int i=0; i<childComponents.Length; i++) 
 		{
 			childComponents[i].SetActive(false);
 		}
-		// Every model goes inactive before the chosen one is turned on, so exactly one shows; bno
+		// Every model goes inactive before the chosen one is turned on, so exactly one shows; bowNumber
 		// must be from 1 to Length.
-		childComponents [bno - 1].SetActive (true);
+		childComponents [bowNumber - 1].SetActive (true);
 		// Every switch sets the strength back to 7000, whatever it was.
 		GameController.bowStrength=7000;
 	}

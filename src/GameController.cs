@@ -191,7 +191,7 @@ public class GameController : MonoBehaviour
 	
 	public bool isReleasedArrow = false;
 	
-	Vector3 init=Vector3.zero;
+	Vector3 lastMousePos=Vector3.zero;
 	Vector3 diff=Vector3.zero;
 	Vector3 temp=Vector3.zero;
 
@@ -221,7 +221,7 @@ public class GameController : MonoBehaviour
 				if(!LEVELCOMPLETE&&!LEVELFAIL)
 				{
 					scroller=true;
-					init=Input.mousePosition;
+					lastMousePos=Input.mousePosition;
 					handAnim.SetBool("handUp", true);
 					handAnim.SetBool("wrongShoot", false);
 					
@@ -295,8 +295,8 @@ public class GameController : MonoBehaviour
 		
 		if(scroller)
 		{
-			diff=Input.mousePosition-init;
-			init=Input.mousePosition;
+			diff=Input.mousePosition-lastMousePos;
+			lastMousePos=Input.mousePosition;
 			
 			
 			// Dragging 100 pixels in a 0.02 s frame moves the aim target 0.6 units up. Horizontal
@@ -325,26 +325,26 @@ public class GameController : MonoBehaviour
 	/// </summary>
 	void RestrictBound()
 	{
-		float val=1.0f;
+		float maxOffset=1.0f;
 			
-		if(finalpos.z>pos.z+val)
+		if(finalpos.z>pos.z+maxOffset)
 		{
-			finalpos.z=pos.z+val;
+			finalpos.z=pos.z+maxOffset;
 		}
 		
-		if(finalpos.z<pos.z-val)
+		if(finalpos.z<pos.z-maxOffset)
 		{
-			finalpos.z=pos.z-val;
+			finalpos.z=pos.z-maxOffset;
 		}
 		
-		if(finalpos.y>pos.y+val)
+		if(finalpos.y>pos.y+maxOffset)
 		{
-			finalpos.y=pos.y+val;
+			finalpos.y=pos.y+maxOffset;
 		}
 		
-		if(finalpos.y<pos.y-val)
+		if(finalpos.y<pos.y-maxOffset)
 		{
-			finalpos.y=pos.y-val;
+			finalpos.y=pos.y-maxOffset;
 		}
 	}
 	
@@ -373,9 +373,9 @@ public class GameController : MonoBehaviour
 		// list.
 		if(Arrows.Count>1)
 		{
-			GameObject iii=Arrows[0];
+			GameObject oldest=Arrows[0];
 			Arrows.RemoveAt(0);
-			DestroyObject(iii);
+			DestroyObject(oldest);
 			
 		}
 	}

@@ -61,10 +61,10 @@ public class arrowAnim : MonoBehaviour {
 			// after this arrow.
 			Time.timeScale = 0.4f;
 			arrowCam.transform.localPosition = new Vector3 (0.57f, 0.81f, 1.97f);
-			Quaternion q5 = new Quaternion ();
+			Quaternion camRotation = new Quaternion ();
 
-			q5.eulerAngles = new Vector3 (55f, 254f, 358f);
-			arrowCam.transform.localRotation = q5;
+			camRotation.eulerAngles = new Vector3 (55f, 254f, 358f);
+			arrowCam.transform.localRotation = camRotation;
 			iTween.MoveTo (arrowCam, iTween.Hash ("position", new Vector3(0.57f,0.24f,-5f), "time", 2, "delay", 0.3f, "islocal", true));
 			iTween.RotateTo (arrowCam, iTween.Hash("x",0,"y",0,"z",0, "time",2.5,"delay", 0.3f, "islocal", true));
 			break;
