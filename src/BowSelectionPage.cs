@@ -25,7 +25,7 @@ public class BowSelectionPage : MonoBehaviour {
 	/// Holds the unlock status per bow, where 0 means owned. An entry is set when that bow is shown
 	/// or bought.
 	/// </summary>
-	int[] tmparr=new int[10];
+	int[] bowstatus=new int[10];
 
 
 	void Awake() {
@@ -66,8 +66,8 @@ public class BowSelectionPage : MonoBehaviour {
 		bowcosttxt.text = bowcost [no - 1].ToString ();
 
 		// A status of 0 means owned, so the status text shows and the buy button is hidden.
-		tmparr [no - 1] = GetBowStatus (no);
-		if (tmparr [no - 1] == 0) {
+		bowstatus [no - 1] = GetBowStatus (no);
+		if (bowstatus [no - 1] == 0) {
 			// BowSwitcher.currentBow holds the selected bow's 1-based number.
 			if (no == BowSwitcher.currentBow) {
 				statustext.text = "Selected";
@@ -133,7 +133,7 @@ public class BowSelectionPage : MonoBehaviour {
 		statustext.text = "Selected";			
 	}
 	public void B2Click(){
-		if (tmparr [1] == 0) {
+		if (bowstatus [1] == 0) {
 			BowSwitcher.currentBow = 2;				
 			statustext.text = "Selected";			
 		} else {
@@ -141,49 +141,49 @@ public class BowSelectionPage : MonoBehaviour {
 		}
 	}
 	public void B3Click(){
-		if (tmparr [2] == 0) {
+		if (bowstatus [2] == 0) {
 			BowSwitcher.currentBow = 3;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B4Click(){
-		if (tmparr [3] == 0) {
+		if (bowstatus [3] == 0) {
 			BowSwitcher.currentBow = 4;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B5Click(){
-		if (tmparr [4] == 0) {
+		if (bowstatus [4] == 0) {
 			BowSwitcher.currentBow = 5;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B6Click(){
-		if (tmparr [5] == 0) {
+		if (bowstatus [5] == 0) {
 			BowSwitcher.currentBow = 6;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B7Click(){
-		if (tmparr [6] == 0) {
+		if (bowstatus [6] == 0) {
 			BowSwitcher.currentBow = 7;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B8Click(){
-		if (tmparr [7] == 0) {
+		if (bowstatus [7] == 0) {
 			BowSwitcher.currentBow = 8;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B9Click(){
-		if (tmparr [8] == 0) {
+		if (bowstatus [8] == 0) {
 			BowSwitcher.currentBow = 9;				
 			statustext.text = "Selected";			
 		}
 	}
 	public void B10Click(){
-		if (tmparr [9] == 0) {
+		if (bowstatus [9] == 0) {
 			BowSwitcher.currentBow = 10;				
 			statustext.text = "Selected";			
 		}
@@ -205,7 +205,7 @@ public class BowSelectionPage : MonoBehaviour {
 			CoinManager.DeductCoins (bowcost [currentbow - 1]);
 			updatecoinstext ();
 			SetBowUnlock (currentbow);
-			tmparr[currentbow-1]=0;
+			bowstatus[currentbow-1]=0;
 		}
 	}
 

@@ -26,9 +26,9 @@ public class GUIUtils : MonoBehaviour {
         float pageres = 1280;
         float minscreen = 720;
 
-        GUITexture tempRef = GameObject.Find(buttonName).GetComponent<GUITexture>();
-        float buttonwidth = tempRef.gameObject.GetComponent<GUITexture>().pixelInset.width;
-        float buttonheight = tempRef.gameObject.GetComponent<GUITexture>().pixelInset.height;
+        GUITexture buttonTexture = GameObject.Find(buttonName).GetComponent<GUITexture>();
+        float buttonwidth = buttonTexture.gameObject.GetComponent<GUITexture>().pixelInset.width;
+        float buttonheight = buttonTexture.gameObject.GetComponent<GUITexture>().pixelInset.height;
 
         xfun(buttonwidth, buttonheight);
         xdashfun(buttonwidth, pageres, minscreen);
@@ -38,8 +38,8 @@ public class GUIUtils : MonoBehaviour {
         // Simplifies to width = Screen.width * w / 1280 and height = Screen.width * h / 1280, so
         // aspect is kept and minscreen cancels out. A 256x128 button on a 1920-wide screen becomes
         // 384x192 at origin 0,0. A zero width or height divides by zero.
-        tempRef.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+        buttonTexture.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
 
-        return tempRef;
+        return buttonTexture;
     }
 }

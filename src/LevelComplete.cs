@@ -48,15 +48,15 @@ public class LevelComplete : MonoBehaviour {
 	/// <summary>
 	/// iTween ValueTo onupdate callback; it changes only alpha and keeps the image's RGB.
 	/// </summary>
-	void TargetFade(float inn){
+	void TargetFade(float alpha){
 		Color col = targetcol.color;
-		col.a = inn;
+		col.a = alpha;
 		targetcol.color = col;
 	}
 
-	void CloseFade(float inn){
+	void CloseFade(float alpha){
 		Color col = closeimg.color	;
-		col.a = inn;
+		col.a = alpha;
 		closeimg.color = col;
 	}
 

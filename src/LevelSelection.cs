@@ -19,8 +19,8 @@ public class LevelSelection : MonoBehaviour
 	float cval;
 	int[] lvls;
 	public static LevelSelection ins;
-	int dummyno = 1;
-	int nn;
+	int currentpage = 1;
+	int unlockedcount;
 	public Button purchasebtn;
 	public Image bowupgradebtn;
 
@@ -33,13 +33,13 @@ public class LevelSelection : MonoBehaviour
 		lvls = GameManager.GetSavedLevels ();
 		for (int i = 0; i < lvls.Length; i++) {
 			if (lvls [i] == 0) {
-				nn++;
+				unlockedcount++;
 			}
 		}
 
 		// With more than ten levels unlocked, the picker opens on the second page.
-		if (nn > 10) {
-			dummyno = 2;
+		if (unlockedcount > 10) {
+			currentpage = 2;
 		}
 		// Assumes exactly 20 icons. All start hidden so the page animation can reveal them.
 		for (int i=0; i<20; i++) {
@@ -50,7 +50,7 @@ public class LevelSelection : MonoBehaviour
 
 		// With all 20 unlocked, the purchase button is removed and the upgrade button is centred
 		// at x 0.
-		if (nn == 20) {
+		if (unlockedcount == 20) {
 			purchasebtn.interactable = false;
 			purchasebtn.gameObject.SetActive (false);
 			bowupgradebtn.transform.localPosition = new Vector3(0,bowupgradebtn.transform.localPosition.y,0);
@@ -61,10 +61,10 @@ public class LevelSelection : MonoBehaviour
 
 	void CheckLevelsPosition ()
 	{
-		// dummyno 1 shows icons 0-9; dummyno 2 shows icons 10-19.
-		if (dummyno ==1 ) {
+		// currentpage 1 shows icons 0-9; currentpage 2 shows icons 10-19.
+		if (currentpage ==1 ) {
 			StartCoroutine ("LeftAnim");
-		} if (dummyno==2) {
+		} if (currentpage==2) {
 			StartCoroutine ("RightAnim");
 		}    
 	}
@@ -72,13 +72,13 @@ public class LevelSelection : MonoBehaviour
 	public void Left ()
 	{
 		// Pressing toward the page already shown does nothing.
-		if (dummyno == 2)
+		if (currentpage == 2)
 			StartCoroutine ("LeftAnim");
 	}
 
 	public void Right ()
 	{
-		if (dummyno == 1)
+		if (currentpage == 1)
 			StartCoroutine ("RightAnim");
 	}
 
@@ -86,7 +86,7 @@ public class LevelSelection : MonoBehaviour
 	{
 		// The other page's reveal, if still running, stops so its icons do not join this page.
 		StopCoroutine ("RightAnim");
-		dummyno = 1;
+		currentpage = 1;
 		for (int i=0; i<20; i++) {
 			icons [i].SetActive (false);
 		}
@@ -101,7 +101,7 @@ public class LevelSelection : MonoBehaviour
 	IEnumerator RightAnim ()
 	{
 		StopCoroutine ("LeftAnim");
-		dummyno = 2;
+		currentpage = 2;
 		for (int i=0; i<20; i++) {
 			icons [i].SetActive (false);
 		}

@@ -24,8 +24,8 @@ public class Loading1 : MonoBehaviour
         angle += 100.0f * Time.deltaTime;
         // GetStreamProgressForLevel returns a value from 0 to 1. An empty or unknown levelName
         // makes this scene wait forever.
-        float f = Application.GetStreamProgressForLevel(levelName);
-        if (min <= f)
+        float progress = Application.GetStreamProgressForLevel(levelName);
+        if (min <= progress)
         {
             min++;
         }

@@ -75,29 +75,29 @@ public class MenuPage : MonoBehaviour
 	/// </summary>
 	public static bool classicMode = true;
 
-	public void MenuActions (string name1)
+	public void MenuActions (string buttonName)
 	{
 		GameObject selectedButton = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 		iTween.ScaleFrom (selectedButton, iTween.Hash ("x", 0.85f, "y", 0.85f, "time", .4f, "easeType", iTween.EaseType.spring));
 		GameObject.Find ("ButtonclickSound").GetComponent<AudioSource> ().Play ();
-			if (name1 == "ArcadeMode") {
+			if (buttonName == "ArcadeMode") {
 				classicMode = false;
 				timerModeBool = false;
 				// The delay lets the press tween and click sound play first.
 				Invoke ("LoadLevels", 0.5f);	
 				
 			}
-			if (name1 == "ChallengeMode") {
+			if (buttonName == "ChallengeMode") {
 				classicMode = true;
 			// The challenge round is level 21, one past the 20 picker levels.
 			GameManager.level_to_play = 21;
 			Invoke ("LoadLevel", 0.5f);	
 
 			}
-			if (name1 == "Settings") {
+			if (buttonName == "Settings") {
 				Invoke ("Settings", 0.5f);	
 			}
-			if (name1 == "Store") {
+			if (buttonName == "Store") {
 				Invoke ("StorePage", 0.5f);	
 			}
 		}

@@ -93,8 +93,7 @@ public class TMLVScript : MonoBehaviour
 		// returns only active objects, so this line throws if that object is missing or already
 		// inactive.
 		if (PlayerPrefs.GetInt (gameEnum.TMLvlUnlocked) >=20) {
-			GameObject obj = GameObject.Find ("Unlock-levels");
-			obj.gameObject.SetActive (false);
+			GameObject.Find ("Unlock-levels").gameObject.SetActive (false);
  			MenuPage.levelshowed = 0;
 		}
 	}
