@@ -6,7 +6,7 @@ public class settingsnew : MonoBehaviour {
 
 	public Text audiotext;
 
-	bool _aud;
+	bool _soundOn;
 
 	public GameObject  board,title , soundicon,mgicon, closebtn;
 	public Image closeimg;
@@ -19,17 +19,16 @@ public class settingsnew : MonoBehaviour {
 		if(GirlGameConfigs.mee)
 		{	GirlGameConfigs.mee.showRotationAds(1,AdsPageType.upgradeOrLevelSelection,false);}
 
-		// The names are inverted: MuteAudio sets volume 1 and UnMuteAudio sets 0. Start keeps
-		// silence silent and raises any other volume, such as 0.5, to 1.
+		// Start keeps silence silent and raises any other volume, such as 0.5, to 1.
 		if (AudioListener.volume == 0)
 			    {
-				UnMuteAudio();
-				_aud =false;
+				MuteAudio();
+				_soundOn =false;
 		}
 		else {
-				MuteAudio();
+				UnMuteAudio();
 
-				_aud =true;
+				_soundOn =true;
 		}
 		ShowPage();
 		
@@ -51,30 +50,30 @@ public class settingsnew : MonoBehaviour {
 
 		}
 
-	void CloseFade(float inn)
+	void CloseFade(float alpha)
 	{
-		Color run=closeimg.color;
-		run.a=inn;
-		closeimg.color=run;
+		Color color=closeimg.color;
+		color.a=alpha;
+		closeimg.color=color;
 	}
 	public void AudioPress()
 	{
-		// _aud true means sound is on, so a press switches it off.
-		if(_aud)			
-		{UnMuteAudio();}
-		else	{MuteAudio();}
-	}
-	void MuteAudio()
-	{
-		soundicon.GetComponent<Image> ().sprite = son;
-		audiotext.text ="Sound On";
-		AudioListener.volume=1;_aud =true;
+		// _soundOn true means sound is on, so a press switches it off.
+		if(_soundOn)			
+		{MuteAudio();}
+		else	{UnMuteAudio();}
 	}
 	void UnMuteAudio()
 	{
+		soundicon.GetComponent<Image> ().sprite = son;
+		audiotext.text ="Sound On";
+		AudioListener.volume=1;_soundOn =true;
+	}
+	void MuteAudio()
+	{
 		soundicon.GetComponent<Image> ().sprite = soff;
 		audiotext.text ="Sound Off";
-		AudioListener.volume=0;_aud =false;
+		AudioListener.volume=0;_soundOn =false;
 	}
 	public void MoveToHome(){
 		Invoke ("LoadHome", 0.5f);
