@@ -23,8 +23,8 @@ public class RTransition : MonoBehaviour {
 	Vector3 ldoorinit;
 	Vector3 rdoorinit;
 	
-	Vector3 tdot;
-	Vector3 bdot;
+	Vector3 tdotinit;
+	Vector3 bdotinit;
 
 	/// <summary>
 	/// Set in Start, so it is null until an instance has started and then holds the latest one.
@@ -41,15 +41,15 @@ public class RTransition : MonoBehaviour {
 		ldoorinit = Leftdr.transform.localPosition;
 		rdoorinit = Rightdr.transform.localPosition;
 
-		tdot = TopR.transform.localPosition;
-		bdot = BottomR.transform.localPosition;
+		tdotinit = TopR.transform.localPosition;
+		bdotinit = BottomR.transform.localPosition;
 
 		Leftdr.transform.localPosition = TargetL.transform.localPosition;
 		Rightdr.transform.localPosition = TargetR.transform.localPosition;
 
 		// These are the dots' resting positions, which CloseDoor returns them to.
-		tdot = Tdot.transform.localPosition;
-		bdot = Bdot.transform.localPosition;
+		tdotinit = Tdot.transform.localPosition;
+		bdotinit = Bdot.transform.localPosition;
 
 		// The doors stay shut for one second before opening.
 		Invoke ("OpenDoor", 1f);
@@ -64,10 +64,10 @@ public class RTransition : MonoBehaviour {
 		                                    ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 		
 		// Each dot travels 500 units off its resting y. Only y is tweened.
-		iTween.MoveTo (Tdot, iTween.Hash ("y", tdot.y+500f, "time", 1
+		iTween.MoveTo (Tdot, iTween.Hash ("y", tdotinit.y+500f, "time", 1
 		                                     ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 		
-		iTween.MoveTo (Bdot, iTween.Hash ("y", bdot.y-500f, "time", 1
+		iTween.MoveTo (Bdot, iTween.Hash ("y", bdotinit.y-500f, "time", 1
 		                                  ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 
 		// The centre dot vanishes in 0.25 s, well before the 1 s door slide ends.
@@ -85,10 +85,10 @@ public class RTransition : MonoBehaviour {
 		iTween.MoveTo (Rightdr, iTween.Hash ("x", TargetR.transform.localPosition.x, "time", 1
 		                                     ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 
-		iTween.MoveTo (Tdot, iTween.Hash ("y", tdot.y, "time", 1
+		iTween.MoveTo (Tdot, iTween.Hash ("y", tdotinit.y, "time", 1
 		                                  ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 		
-		iTween.MoveTo (Bdot, iTween.Hash ("y", bdot.y, "time", 1
+		iTween.MoveTo (Bdot, iTween.Hash ("y", bdotinit.y, "time", 1
 		                                  ,"easeType", iTween.EaseType.easeOutSine,"islocal",true));
 
 		// A delay of 0.75 plus 0.25 makes 1 s, so the dot reappears just as the doors finish
